@@ -1,0 +1,535 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml;
+
+public sealed partial class ItemBrowserForm : Form
+{
+    private void OnPlaceholderEvent(object sender, EventArgs e)
+    {
+    }
+
+    private static string CapitalizeFirst(string value)
+    {
+        if (string.IsNullOrEmpty(value))
+        {
+            return string.Empty;
+        }
+        return char.ToUpper(value[0]) + value.Substring(1);
+    }
+
+    private string GetLabelForCode(int code)
+    {
+        string label = string.Empty;
+        switch (code)
+        {
+            case 1: label = StringLookup.cc(-1623446949); break;
+            case 2: label = StringLookup.cc(-1623446955); break;
+            case 4: label = StringLookup.cc(-1623446971); break;
+            case 5: label = StringLookup.cc(-1623446927); break;
+            case 6: label = StringLookup.cc(-1623446931); break;
+            case 7: label = StringLookup.cc(-1623447014); break;
+            case 8: label = StringLookup.cc(-1623447019); break;
+            case 10: label = StringLookup.cc(-1623447038); break;
+            case 11: label = StringLookup.cc(-1623446978); break;
+            case 12: label = StringLookup.cc(-1623446998); break;
+            case 13: label = StringLookup.cc(-1623447077); break;
+            case 14: label = StringLookup.cc(-1623447094); break;
+            case 15: label = StringLookup.cc(-1623447100); break;
+            case 16: label = StringLookup.cc(-1623447063); break;
+            case 17: label = StringLookup.cc(-1623447144); break;
+            case 18: label = StringLookup.cc(-1623447153); break;
+            case 19: label = StringLookup.cc(-1623447105); break;
+            case 20: label = StringLookup.cc(-1623447127); break;
+            case 21: label = StringLookup.cc(-1623447205); break;
+            case 22: label = StringLookup.cc(-1623447211); break;
+            case 23: label = StringLookup.cc(-1623447227); break;
+            case 24: label = StringLookup.cc(-1623447190); break;
+            case 25: label = StringLookup.cc(-1623447271); break;
+            case 26: label = StringLookup.cc(-1623447286); break;
+            case 27: label = StringLookup.cc(-1623447235); break;
+            case 28: label = StringLookup.cc(-1623447253); break;
+            case 29: label = StringLookup.cc(-1623447336); break;
+            case 30: label = StringLookup.cc(-1623447348); break;
+            case 31: label = StringLookup.cc(-1623447300); break;
+            case 32: label = StringLookup.cc(-1623447316); break;
+            case 33: label = StringLookup.cc(-1623447399); break;
+            case 34: label = StringLookup.cc(-1623447402); break;
+            case 35: label = StringLookup.cc(-1623447424); break;
+            case 36: label = StringLookup.cc(-1623447369); break;
+            case 37: label = StringLookup.cc(-1623447392); break;
+            case 38: label = StringLookup.cc(-1623447466); break;
+            case 39: label = StringLookup.cc(-1623447485); break;
+            case 40: label = StringLookup.cc(-1623447428); break;
+            case 41: label = StringLookup.cc(-1623447456); break;
+            case 42: label = StringLookup.cc(-1623447535); break;
+            case 43: label = StringLookup.cc(-1623447551); break;
+            case 44: label = StringLookup.cc(-1623447504); break;
+            case 45: label = StringLookup.cc(-1623447520); break;
+            case 46: label = StringLookup.cc(-1623445545); break;
+            case 47: label = StringLookup.cc(-1623445564); break;
+            case 48: label = StringLookup.cc(-1623445521); break;
+            case 49: label = StringLookup.cc(-1623445613); break;
+            case 50: label = StringLookup.cc(-1623445632); break;
+            case 51: label = StringLookup.cc(-1623445581); break;
+            case 52: label = StringLookup.cc(-1623445585); break;
+            case 53: label = StringLookup.cc(-1623445671); break;
+            case 54: label = StringLookup.cc(-1623445694); break;
+            case 55: label = StringLookup.cc(-1623445641); break;
+            case 57: label = StringLookup.cc(-1623445735); break;
+            case 58: label = StringLookup.cc(-1623445739); break;
+            case 59: label = StringLookup.cc(-1623445760); break;
+            case 60: label = StringLookup.cc(-1623445709); break;
+            case 61: label = StringLookup.cc(-1623445720); break;
+            case 62: label = StringLookup.cc(-1623445723); break;
+            case 63: label = StringLookup.cc(-1623445808); break;
+            case 64: label = StringLookup.cc(-1623445821); break;
+            case 66: label = StringLookup.cc(-1623445761); break;
+            case 67: label = StringLookup.cc(-1623445777); break;
+            case 68: label = StringLookup.cc(-1623445863); break;
+            case 69: label = StringLookup.cc(-1623445868); break;
+            case 70: label = StringLookup.cc(-1623445883); break;
+            case 71: label = StringLookup.cc(-1623445835); break;
+            case 73: label = StringLookup.cc(-1623445852); break;
+            case 74: label = StringLookup.cc(-1623445936); break;
+            case 75: label = StringLookup.cc(-1623445951); break;
+            case 76: label = StringLookup.cc(-1623445889); break;
+            case 77: label = StringLookup.cc(-1623445900); break;
+        }
+        return label;
+    }
+
+    private void ApplySettings(object sender, EventArgs e)
+    {
+        FallbackBox.BackColor = ColorTranslator.FromHtml("#" + ReadInv.Properties.Settings.Default.SetColor);
+        PrimaryBox.BackColor = ColorTranslator.FromHtml("#" + ReadInv.Properties.Settings.Default.LegendaryColor);
+        colorTextBox.BackColor = ColorTranslator.FromHtml("#" + ReadInv.Properties.Settings.Default.RatingColor);
+
+        itemList.MouseUp += new MouseEventHandler(ShowContextMenu);
+        itemList.KeyPress += new KeyPressEventHandler(OnListKeyPress);
+        contentBox.KeyDown += OnSearchKeyDown;
+
+        itemList.ColumnClick += new ColumnClickEventHandler(SortByColumn);
+        sorter = new ColumnSorter();
+        itemList.ListViewItemSorter = sorter;
+        KeyPreview = true;
+        this.KeyDown += OnShortcutKeyDown;
+        if (!ReadInv.Properties.Settings.Default.HeaderSetting)
+        {
+            itemList.HeaderStyle = ColumnHeaderStyle.None;
+            exitItem.Checked = false;
+            
+        }
+        else
+        {
+            itemList.HeaderStyle = ColumnHeaderStyle.Clickable;
+            exitItem.Checked = true;
+        }
+    }
+    private void ShowContextMenu(object sender, MouseEventArgs e)
+    {
+        if (e.Button == MouseButtons.Right)
+        {
+            if(itemList.Items.Count == 0)
+            {
+                Point point = itemList.PointToScreen(e.Location);
+                emptyListMenu.Show(point);
+            }
+            if (itemList.SelectedItems.Count > 0)
+            {
+                Point point = itemList.PointToScreen(e.Location);
+                contextMenu.Show(point);
+            }
+        }
+    }
+    private void OnFindKeyDown(object sender, KeyEventArgs e)
+    {
+        if (e.KeyCode == Keys.Return && EntryBox.Text.Length > 0)
+        {
+            FilterItems(EntryBox.Text);
+            contextMenu2.Close();
+        }
+    }
+    private void OnShortcutKeyDown(object sender, KeyEventArgs e)
+    {
+        if (e.Control && e.KeyCode == Keys.F)//Search
+        {
+            ItemMenu.Show(Control.MousePosition);
+            EntryBox.Focus();//Set focus to the searchbox
+        }
+        if (e.Control && e.KeyCode == Keys.A)//SelectAll
+        {
+            foreach (ListViewItem item in itemList.Items)
+            {
+                item.Selected = true;
+            }
+        }
+        if(e.Control && e.KeyCode == Keys.C)//Copy Selected
+        {
+            CopySelectedAsText();
+            foreach(ListViewItem item in itemList.Items)
+            {
+                item.Selected = false;
+            }
+        }
+    }
+    private void SortByColumn(object sender, ColumnClickEventArgs e)
+    {
+        if (e.Column == sorter.SortColumn)
+        {
+            if (sorter.Order == SortOrder.Ascending)
+            {
+                sorter.Order = SortOrder.Descending;
+            }
+            else
+            {
+                sorter.Order = SortOrder.Ascending;
+            }
+        }
+        else
+        {
+            sorter.SortColumn = e.Column;
+            sorter.Order = SortOrder.Ascending;
+        }
+
+        itemList.Sort();
+    }
+    private void OnSearchKeyDown(object sender, KeyEventArgs e)
+    {
+        if ((e.KeyCode == Keys.Return && contentBox.Text.Length > 0) || (e.KeyCode == Keys.Return && contentBox.Text.Length == 0))
+        {
+            LoadItems();
+            itemList.Focus();
+        }
+    }
+    private void OnReloadRequested(object sender, EventArgs e)
+    {
+        LoadItems();
+    }
+    private void OnBlankEvent(object sender, EventArgs e)
+    {
+    }
+
+    private void FilterItems(String value)
+    {
+        foreach(ListViewItem item in itemList.Items)
+        {
+            bool Match = false;
+            if(item.Text.ToLower().Contains(value.ToLower()))
+            {
+                Match = true;
+            }
+            else
+            {
+                if(!Match)
+                {
+                    foreach(ListViewItem.ListViewSubItem sub in item.SubItems)
+                    {
+                        if(sub.Text.ToLower().Contains(value.ToLower()))
+                        {
+                            Match = true;
+                        }
+                    }
+                    if(!Match)
+                    {
+                        itemList.Items.Remove(item);
+                    }
+                }
+            }
+        }
+    }
+    private void LoadItems()
+    {
+        string titel;
+        if (Directory.Exists(folderPath + @"\Compressed\Character"))
+        {
+            itemList.Items.Clear();
+            itemPaths.Clear();
+
+            List<ListViewItem> list = new List<ListViewItem>();
+
+            foreach (string xFile in Directory.GetFiles(folderPath + @"\Compressed\Character", "*.xml"))//--- Character File Search
+            {
+                var xDoc = new XmlDocument();
+                xDoc.XmlResolver = null;
+                xDoc.Load(xFile);
+
+                foreach (XmlElement xNode in xDoc.DocumentElement.SelectNodes("Quests/Quest/LootedItems/Item"))//--- XmlItems
+                {
+                    if (xNode.GetAttribute("Name").ToLower().Contains(contentBox.Text.ToLower()) || xNode.GetAttribute("Description").ToLower().Contains(contentBox.Text.ToLower()) ||
+                        xNode.GetAttribute("SetName").ToLower().Contains(contentBox.Text.ToLower()) || xNode.GetAttribute("Slot").ToLower().Contains(contentBox.Text.ToLower()) ||
+                        xNode.GetAttribute("Stats").ToLower().Contains(contentBox.Text.ToLower()) || xNode.GetAttribute("Field3").ToLower().Contains(contentBox.Text.ToLower()) ||
+                        xNode.GetAttribute("Gem").ToLower().Contains(contentBox.Text.ToLower()) || xNode.GetAttribute("Subname").ToLower().Contains(contentBox.Text.ToLower()) ||
+                        xNode.GetAttribute("Field7").ToLower().Contains(contentBox.Text.ToLower()) || xNode.GetAttribute("fDamage").ToLower().Contains(contentBox.Text.ToLower()) ||
+                        GetLabelForCode(Convert.ToInt32(xNode.GetAttribute("Field3"))).ToLower().Contains(contentBox.Text.ToLower())
+                        || Path.GetFileNameWithoutExtension(xFile).ToLower().Contains(contentBox.Text.ToLower()) || xNode.GetAttribute("Variation").ToLower().Contains(contentBox.Text.ToLower()))
+                    {
+                        if (GetLabelForCode(Convert.ToInt32(xNode.GetAttribute("Field3"))) != string.Empty)
+                        {
+                            titel = GetLabelForCode(Convert.ToInt32(xNode.GetAttribute("Field3"))) + " | " + xNode.GetAttribute("Name");
+                        }
+                        else
+                        {
+                            titel = xNode.GetAttribute("Name");
+                        }
+                        int field7 = Convert.ToInt32(xNode.GetAttribute("Field7"));
+                        if (field7 < 0)
+                        {
+                            field7 = 0;
+                        }
+                        else
+                        {
+                            field7 = Convert.ToInt32(xNode.GetAttribute("Field7"));
+                        }
+                        var myitem = new ListViewItem(titel);
+                        myitem.SubItems.Add(xNode.GetAttribute("Description"));
+                        myitem.SubItems.Add(xNode.GetAttribute("SetName"));
+
+                        double tmpNumW = 0;
+                        double.TryParse(xNode.GetAttribute("fMean"), out tmpNumW);
+                        if (tmpNumW != 0)
+                        {
+                            myitem.SubItems.Add(Math.Round((tmpNumW - 1) * 100) + "%");
+                        }
+                        else
+                        {
+                            myitem.SubItems.Add(string.Empty);
+                        }
+
+                        double tmpNumP = 0;
+                        double.TryParse(xNode.GetAttribute("dbPerfect"), out tmpNumP);
+                        if(tmpNumP != 0)
+                        {
+                            myitem.SubItems.Add(Math.Round((tmpNumP - 1) *100) + "%");
+                        }
+                        else
+                        {
+                            myitem.SubItems.Add(string.Empty);
+                        }
+
+                        myitem.SubItems.Add(xNode.GetAttribute("Slot"));
+                        myitem.SubItems.Add(xNode.GetAttribute("Stats"));
+                        myitem.SubItems.Add(xNode.GetAttribute("Field3"));
+                        myitem.SubItems.Add(xNode.GetAttribute("Gem"));
+                        myitem.SubItems.Add(xNode.GetAttribute("Subname"));
+                        myitem.SubItems.Add(field7.ToString());
+                        myitem.SubItems.Add(xNode.GetAttribute("fDamage"));
+
+                        double tmpNumD = 0;
+                        double.TryParse(xNode.GetAttribute("DmgPerc"), out tmpNumD);
+                        if (tmpNumD != 0)
+                        {
+                            myitem.SubItems.Add(Math.Round((tmpNumD - 1) * 100, 1) + "%");
+                        }
+                        else
+                        {
+                            myitem.SubItems.Add(string.Empty);
+                        }
+                        double tmpNumA = 0;
+                        double.TryParse(xNode.GetAttribute("dbaMean"), out tmpNumA);
+                        if (tmpNumA != 0)
+                        {
+                            myitem.SubItems.Add(Math.Round((tmpNumA - 1) * 100, 1) + "%");
+                        }
+                        else
+                        {
+                            myitem.SubItems.Add(string.Empty);
+                        }
+                        myitem.SubItems.Add(xNode.GetAttribute("Variation"));
+                        myitem.SubItems.Add(Path.GetFileNameWithoutExtension(xFile));
+                        myitem.SubItems.Add(xNode.GetAttribute("xVar1") ?? string.Empty);
+                        myitem.SubItems.Add(xNode.GetAttribute("dbSaved") ?? string.Empty);
+
+                        list.Add(myitem);
+
+                        if (!itemPaths.ContainsKey(myitem))
+                        {
+                            string savedText = xNode.GetAttribute("TextColor");
+                            if (savedText != string.Empty)
+                            {
+                                itemPaths.Add(myitem, savedText);
+                            }
+                        }
+                    }
+                }
+                
+            }
+            itemList.Items.AddRange(list.ToArray());
+            itemList.Sorting = SortOrder.Ascending;
+            itemList.Sort();
+        }
+    }
+    private void ClearSelection(object sender, EventArgs e)
+    {
+        CopySelectedAsText();
+        foreach (ListViewItem item in itemList.Items)
+        {
+            item.Selected = false;
+        }
+    }
+    private void CopySelectedToClipboard()
+    {
+        string itemText = string.Empty;
+        if (itemList.SelectedItems.Count > 0)
+        {
+            foreach (ListViewItem selRow in itemList.SelectedItems)
+            {
+                ListViewItem.ListViewSubItemCollection subitems = new ListViewItem.ListViewSubItemCollection(selRow);
+
+                string vaWep = string.Empty;
+                string dbWep = string.Empty;
+                string xVar1 = string.Empty;
+                string saved = string.Empty;
+                string fWepDam = string.Empty;
+                string fleet = string.Empty;
+                string afDam = string.Empty;
+                string ffDam = string.Empty;
+                string fbgDam = string.Empty;
+                string pierce = string.Empty;
+                string phys = string.Empty;
+                string stars = string.Empty;
+
+                if (subitems[13].Text != "<None>")
+                {
+
+                    if (subitems[13].Text != string.Empty)
+                    {
+                        xVar1 = @" (" + subitems[13].Text + @")";
+                    }
+
+                }
+                if (subitems[12].Text != "<None>" && subitems[12].Text != string.Empty)
+                {
+                    saved = @" (" + subitems[12].Text + @")";
+                }
+                if (subitems[3].Text != "<None>" && subitems[3].Text != string.Empty)
+                {
+                    fWepDam = @" (" + subitems[3].Text + @"Fleetg Dmg)";
+                }
+                if (subitems[4].Text != "<None>" && subitems[4].Text != string.Empty)
+                {
+                    fleet = @" (" + subitems[4].Text + @"Fleetg Mean)";
+                }
+                if (subitems[8].Text != "<None>")
+                {
+                    dbWep = @" (" + subitems[8].Text;
+                }
+                if (subitems[6].Text != "<None>")
+                {
+                    vaWep = @" (" + subitems[6].Text;
+                }
+                if (subitems[2].Text != "<None>")
+                {
+                    phys = @" (" + subitems[2].Text;
+                }
+                if (subitems[11].Text != "<None>")
+                {
+                    afDam = @" (" + subitems[11].Text;
+                }
+                if (subitems[5].Text != "<None>")
+                {
+                    pierce = @" (" + subitems[5].Text;
+                }
+                if (subitems[1].Text != "<None>")
+                {
+                    ffDam = @" (" + subitems[1].Text;
+                }
+                if (subitems[9].Text != "<None>")
+                {
+                    fbgDam = @" (" + subitems[9].Text;
+                }
+
+                string cName = string.Empty;
+                string fComSet = string.Empty;
+
+                if (subitems[14].Text != string.Empty)
+                {
+                    if (subitems[14].Text.ToLower().Contains("weapon"))
+                    {
+                        cName = @" (" + subitems[14].Text;
+                        fComSet = string.Empty;
+                    }
+                    else if (subitems[14].Text.ToLower().Contains("common set"))
+                    {
+                        cName = @" (" + subitems[14].Text.Replace("Common Set", string.Empty);
+                        fWepDam = fWepDam.Replace("fNormal", "%");
+                        fComSet = string.Empty;
+                    }
+                    else
+                    {
+                        fComSet = @" (" + subitems[14].Text + @" Set)";
+                    }
+                }
+
+                string argCode = string.Empty;
+
+                if (IncludeCheckBox.Checked)
+                {
+                    argCode = @" (" + subitems[15].Text + @")";
+                }
+
+
+                string datV2 = string.Empty;
+                string stars2 = string.Empty;
+                if (subitems[17].Text != string.Empty)
+                {
+                    stars2 = @" (" + subitems[17].Text;
+                }
+                if (subitems[16].Text != string.Empty)
+                {
+                    datV2 = @" (" + subitems[16].Text;
+                }
+
+                stars = stars2 + datV2;
+
+                itemText = itemText + subitems[0].Text + afDam + fbgDam + ffDam + cName + phys + fWepDam + fleet +
+                    pierce + vaWep + stars + dbWep + "[item] " + subitems[10].Text +
+                    saved + xVar1 + fComSet + argCode + Environment.NewLine + Environment.NewLine;
+            }
+            Clipboard.SetText(itemText);
+        }
+    }
+    public void FindItemDetails(string rSetName, string rFileName, string changeText, out string oTextColor, out string oBackLabel, out string oSaved)
+    {
+        string textColor = string.Empty;
+        string backLabel = string.Empty;
+        string oldSaved = string.Empty;
+        foreach (string xFile in Directory.GetFiles(folderPath + @"\Compressed\Character", "*.xml"))//--- Character File Search
+        {
+            var xDoc = new XmlDocument();
+            xDoc.XmlResolver = null;
+            xDoc.Load(xFile);
+
+            foreach (XmlElement xNode in xDoc.DocumentElement.SelectNodes("Quests/Quest/LootedItems/Item"))//--- XmlItems
+            {
+                string checkThis = string.Empty;
+                if (GetLabelForCode(Convert.ToInt32(xNode.GetAttribute("Field3"))) != string.Empty)
+                {
+                    checkThis = GetLabelForCode(Convert.ToInt32(xNode.GetAttribute("Field3"))) + " | " + xNode.GetAttribute("Name");
+                }
+                else
+                {
+                    checkThis = xNode.GetAttribute("Name");
+                }
+
+                if (checkThis == rSetName && rFileName == Path.GetFileNameWithoutExtension(xFile))
+                {
+                    if (changeText == xNode.GetAttribute("Field7") || changeText == "<None>")
+                    {
+                        textColor = (xNode.GetAttribute("TextColor") ?? string.Empty);
+                        backLabel = (xNode.GetAttribute("BackColor") ?? string.Empty);
+                        oldSaved = (xNode.GetAttribute("dbSaved") ?? string.Empty);
+                    }
+                }
+            }
+        }
+        oTextColor = textColor;
+        oBackLabel = backLabel;
+        oSaved = oldSaved;
+    }
+}
