@@ -861,7 +861,7 @@ namespace ReadInv
 
                 if (Dictionaries.LongValueKeySpellEffects.ContainsKey(spell))
                 {
-                    if (Constants.LongValueKeySpellEffects[spell].Key == key)
+                    if (Dictionaries.LongValueKeySpellEffects[spell].Key == key)
                         _return -= Dictionaries.LongValueKeySpellEffects[spell].Change;
                 }
             }
@@ -872,7 +872,7 @@ namespace ReadInv
 
                 if (Dictionaries.LongValueKeySpellEffects.ContainsKey(spell))
                 {
-                    if (Constants.LongValueKeySpellEffects[spell].Key == key)
+                    if (Dictionaries.LongValueKeySpellEffects[spell].Key == key)
                         if (Dictionaries.LongValueKeySpellEffects[spell].Bonus != 0)
                             _return += Dictionaries.LongValueKeySpellEffects[spell].Bonus;
                 }
@@ -892,7 +892,7 @@ namespace ReadInv
 
                 if (Dictionaries.DoubleValueKeySpellEffects.ContainsKey(spell))
                 {
-                    if (Constants.DoubleValueKeySpellEffects[spell].Key == key)
+                    if (Dictionaries.DoubleValueKeySpellEffects[spell].Key == key)
                     {
                         if ((int)Dictionaries.DoubleValueKeySpellEffects[spell].Change == 1)
                             _return /= Dictionaries.DoubleValueKeySpellEffects[spell].Change;
@@ -907,7 +907,7 @@ namespace ReadInv
 
                 if (Dictionaries.DoubleValueKeySpellEffects.ContainsKey(spell))
                 {
-                    if (Constants.DoubleValueKeySpellEffects[spell].Key == key)
+                    if (Dictionaries.DoubleValueKeySpellEffects[spell].Key == key)
                     {
                         if (Dictionaries.DoubleValueKeySpellEffects[spell].Bonus != 0)
                         {

@@ -372,7 +372,7 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 		}
 	}
 
-	private static string ColorToHex(Color color)
+	private string ColorToHex(Color color)
 	{
 		return color.R.ToString("X2") + color.G.ToString("X2") + color.B.ToString("X2");
 	}
@@ -399,9 +399,9 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 
 	private void SaveSettings(object @object, FormClosingEventArgs formClosingEventArgs)
 	{
-		ReadInv.Properties.Settings.Default.SetColor = ItemBrowserForm.ColorToHex(this.FallbackBox.BackColor);
-		ReadInv.Properties.Settings.Default.LegendaryColor = ItemBrowserForm.ColorToHex(this.PrimaryBox.BackColor);
-		ReadInv.Properties.Settings.Default.RatingColor = ItemBrowserForm.ColorToHex(this.colorTextBox.BackColor);
+		ReadInv.Properties.Settings.Default.SetColor = this.ColorToHex(this.FallbackBox.BackColor);
+		ReadInv.Properties.Settings.Default.LegendaryColor = this.ColorToHex(this.PrimaryBox.BackColor);
+		ReadInv.Properties.Settings.Default.RatingColor = this.ColorToHex(this.colorTextBox.BackColor);
 		ReadInv.Properties.Settings.Default.HeaderSetting = this.exitItem.Checked;
 		ReadInv.Properties.Settings.Default.Save();
 	}

@@ -70,5 +70,47 @@ namespace ReadInv.Properties
 				this[StringLookup.cc(-1623446072)] = value;
 			}
 		}
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("True")]
+		public bool Gui
+		{
+			get
+			{
+				return (bool)this["Gui"];
+			}
+			set
+			{
+				this["Gui"] = value;
+			}
+		}
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("0")]
+		public int LocX
+		{
+			get
+			{
+				return (int)this["LocX"];
+			}
+			set
+			{
+				this["LocX"] = value;
+			}
+		}
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("0")]
+		public int LocY
+		{
+			get
+			{
+				return (int)this["LocY"];
+			}
+			set
+			{
+				this["LocY"] = value;
+			}
+		}
 	}
 }

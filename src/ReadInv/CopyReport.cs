@@ -1,0 +1,63 @@
+using System;
+using System.Windows.Forms;
+
+public sealed partial class ItemBrowserForm : Form
+{
+	// Set items with legendary spells and ratings
+	private int CountExportItems()
+	{
+		this.CollectSelectedItems();
+		return this.gemmedEntries.Count;
+	}
+
+	private string BuildExportText()
+	{
+		this.CollectSelectedItems();
+		return this.FormatGroups(this.gemmedEntries, StringLookup.cc(-1623457072));
+	}
+
+	// Set items with legendary spells and no ratings, reported by BuildExportText2
+	private int CountExportItems2()
+	{
+		this.CollectSelectedItems();
+		return this.plainEntries.Count;
+	}
+
+	private int CountGroupedItems()
+	{
+		this.CollectSelectedItems();
+		return this.accessoryEntries.Count;
+	}
+
+	private int CountGroupedItems2()
+	{
+		this.CollectSelectedItems();
+		return this.dateMap.Count;
+	}
+
+	private string BuildGroupedText()
+	{
+		this.CollectSelectedItems();
+		return this.FormatGroups(this.accessoryEntries, StringLookup.cc(-1623457743)) + this.FormatGroups(this.dateMap, StringLookup.cc(-1623457772));
+	}
+
+	// Armor, jewelry and clothing, reported by BuildWearableReport
+	private int CountWearableItems()
+	{
+		this.CollectSelectedItems();
+		return this.pathMap.Count;
+	}
+
+	private int CountSelectedOfCategory(string word)
+	{
+		int count = 0;
+		foreach (ListViewItem listViewItem in this.itemList.SelectedItems)
+		{
+			if (listViewItem.SubItems[5].Text.ToLower().Contains(word))
+			{
+				count++;
+			}
+		}
+		return count;
+	}
+}
