@@ -206,7 +206,7 @@ namespace ReadInv
                         {
                             e.Eat = true;
 
-                            string cmd = e.Text.ToLower().Replace("item:", string.Empty);
+                            string cmd = e.Text.Substring(e.Text.ToLower().IndexOf("item:") + 5);
                             String[] spearator = { ":" };
                             String[] splited_cmd = cmd.Split(spearator, StringSplitOptions.None);
 
@@ -301,7 +301,7 @@ namespace ReadInv
             logoff = false;
             initialized = true;
             LogMessage("Welcome Character: " + Core.CharacterFilter.Name, 4);
-            string filePath = pluginDir + @"\Stats_" + Core.CharacterFilter.Name + ".xml";
+            string filePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\ReadInv\\" + Core.CharacterFilter.Name + ".xml";
             DateTime dt = File.GetLastWriteTime(filePath);
             if ((DateTime.Now - dt).TotalMinutes > 15 || File.Exists(filePath) == false)
             {

@@ -246,52 +246,52 @@ public sealed partial class ItemBrowserForm : Form
     private void LoadItems()
     {
         string titel;
-        if (Directory.Exists(folderPath + @"\Compressed\Character"))
+        if (Directory.Exists(folderPath + @"\"))
         {
             itemList.Items.Clear();
             itemPaths.Clear();
 
             List<ListViewItem> list = new List<ListViewItem>();
 
-            foreach (string xFile in Directory.GetFiles(folderPath + @"\Compressed\Character", "*.xml"))//--- Character File Search
+            foreach (string xFile in Directory.GetFiles(folderPath + @"\", "*.xml"))//--- Character File Search
             {
                 var xDoc = new XmlDocument();
                 xDoc.XmlResolver = null;
                 xDoc.Load(xFile);
 
-                foreach (XmlElement xNode in xDoc.DocumentElement.SelectNodes("Quests/Quest/LootedItems/Item"))//--- XmlItems
+                foreach (XmlElement xNode in xDoc.DocumentElement.SelectNodes("Loot"))//--- XmlItems
                 {
-                    if (xNode.GetAttribute("Name").ToLower().Contains(contentBox.Text.ToLower()) || xNode.GetAttribute("Description").ToLower().Contains(contentBox.Text.ToLower()) ||
-                        xNode.GetAttribute("SetName").ToLower().Contains(contentBox.Text.ToLower()) || xNode.GetAttribute("Slot").ToLower().Contains(contentBox.Text.ToLower()) ||
-                        xNode.GetAttribute("Stats").ToLower().Contains(contentBox.Text.ToLower()) || xNode.GetAttribute("Field3").ToLower().Contains(contentBox.Text.ToLower()) ||
-                        xNode.GetAttribute("Gem").ToLower().Contains(contentBox.Text.ToLower()) || xNode.GetAttribute("Subname").ToLower().Contains(contentBox.Text.ToLower()) ||
-                        xNode.GetAttribute("Field7").ToLower().Contains(contentBox.Text.ToLower()) || xNode.GetAttribute("fDamage").ToLower().Contains(contentBox.Text.ToLower()) ||
-                        GetLabelForCode(Convert.ToInt32(xNode.GetAttribute("Field3"))).ToLower().Contains(contentBox.Text.ToLower())
-                        || Path.GetFileNameWithoutExtension(xFile).ToLower().Contains(contentBox.Text.ToLower()) || xNode.GetAttribute("Variation").ToLower().Contains(contentBox.Text.ToLower()))
+                    if (xNode.GetAttribute("name").ToLower().Contains(contentBox.Text.ToLower()) || xNode.GetAttribute("iconString").ToLower().Contains(contentBox.Text.ToLower()) ||
+                        xNode.GetAttribute("elementalDamageVsMonstersBonus").ToLower().Contains(contentBox.Text.ToLower()) || xNode.GetAttribute("spells").ToLower().Contains(contentBox.Text.ToLower()) ||
+                        xNode.GetAttribute("type").ToLower().Contains(contentBox.Text.ToLower()) || xNode.GetAttribute("value").ToLower().Contains(contentBox.Text.ToLower()) ||
+                        xNode.GetAttribute("imbued").ToLower().Contains(contentBox.Text.ToLower()) || xNode.GetAttribute("icon").ToLower().Contains(contentBox.Text.ToLower()) ||
+                        xNode.GetAttribute("workmanship").ToLower().Contains(contentBox.Text.ToLower()) || xNode.GetAttribute("burden").ToLower().Contains(contentBox.Text.ToLower()) ||
+                        GetLabelForCode(Convert.ToInt32(xNode.GetAttribute("value"))).ToLower().Contains(contentBox.Text.ToLower())
+                        || Path.GetFileNameWithoutExtension(xFile).ToLower().Contains(contentBox.Text.ToLower()) || xNode.GetAttribute("totalRating").ToLower().Contains(contentBox.Text.ToLower()))
                     {
-                        if (GetLabelForCode(Convert.ToInt32(xNode.GetAttribute("Field3"))) != string.Empty)
+                        if (GetLabelForCode(Convert.ToInt32(xNode.GetAttribute("value"))) != string.Empty)
                         {
-                            titel = GetLabelForCode(Convert.ToInt32(xNode.GetAttribute("Field3"))) + " | " + xNode.GetAttribute("Name");
+                            titel = GetLabelForCode(Convert.ToInt32(xNode.GetAttribute("value"))) + ", " + xNode.GetAttribute("name");
                         }
                         else
                         {
-                            titel = xNode.GetAttribute("Name");
+                            titel = xNode.GetAttribute("name");
                         }
-                        int field7 = Convert.ToInt32(xNode.GetAttribute("Field7"));
+                        int field7 = Convert.ToInt32(xNode.GetAttribute("workmanship"));
                         if (field7 < 0)
                         {
                             field7 = 0;
                         }
                         else
                         {
-                            field7 = Convert.ToInt32(xNode.GetAttribute("Field7"));
+                            field7 = Convert.ToInt32(xNode.GetAttribute("workmanship"));
                         }
                         var myitem = new ListViewItem(titel);
-                        myitem.SubItems.Add(xNode.GetAttribute("Description"));
-                        myitem.SubItems.Add(xNode.GetAttribute("SetName"));
+                        myitem.SubItems.Add(xNode.GetAttribute("iconString"));
+                        myitem.SubItems.Add(xNode.GetAttribute("elementalDamageVsMonstersBonus"));
 
                         double tmpNumW = 0;
-                        double.TryParse(xNode.GetAttribute("fMean"), out tmpNumW);
+                        double.TryParse(xNode.GetAttribute("damageVsMonstersBonus"), out tmpNumW);
                         if (tmpNumW != 0)
                         {
                             myitem.SubItems.Add(Math.Round((tmpNumW - 1) * 100) + "%");
@@ -302,7 +302,7 @@ public sealed partial class ItemBrowserForm : Form
                         }
 
                         double tmpNumP = 0;
-                        double.TryParse(xNode.GetAttribute("dbPerfect"), out tmpNumP);
+                        double.TryParse(xNode.GetAttribute("damageResistRatingBonus"), out tmpNumP);
                         if(tmpNumP != 0)
                         {
                             myitem.SubItems.Add(Math.Round((tmpNumP - 1) *100) + "%");
@@ -312,16 +312,16 @@ public sealed partial class ItemBrowserForm : Form
                             myitem.SubItems.Add(string.Empty);
                         }
 
-                        myitem.SubItems.Add(xNode.GetAttribute("Slot"));
-                        myitem.SubItems.Add(xNode.GetAttribute("Stats"));
-                        myitem.SubItems.Add(xNode.GetAttribute("Field3"));
-                        myitem.SubItems.Add(xNode.GetAttribute("Gem"));
-                        myitem.SubItems.Add(xNode.GetAttribute("Subname"));
+                        myitem.SubItems.Add(xNode.GetAttribute("spells"));
+                        myitem.SubItems.Add(xNode.GetAttribute("type"));
+                        myitem.SubItems.Add(xNode.GetAttribute("value"));
+                        myitem.SubItems.Add(xNode.GetAttribute("imbued"));
+                        myitem.SubItems.Add(xNode.GetAttribute("icon"));
                         myitem.SubItems.Add(field7.ToString());
-                        myitem.SubItems.Add(xNode.GetAttribute("fDamage"));
+                        myitem.SubItems.Add(xNode.GetAttribute("burden"));
 
                         double tmpNumD = 0;
-                        double.TryParse(xNode.GetAttribute("DmgPerc"), out tmpNumD);
+                        double.TryParse(xNode.GetAttribute("critResistRatingBonus"), out tmpNumD);
                         if (tmpNumD != 0)
                         {
                             myitem.SubItems.Add(Math.Round((tmpNumD - 1) * 100, 1) + "%");
@@ -331,7 +331,7 @@ public sealed partial class ItemBrowserForm : Form
                             myitem.SubItems.Add(string.Empty);
                         }
                         double tmpNumA = 0;
-                        double.TryParse(xNode.GetAttribute("dbaMean"), out tmpNumA);
+                        double.TryParse(xNode.GetAttribute("manaConversionBonus"), out tmpNumA);
                         if (tmpNumA != 0)
                         {
                             myitem.SubItems.Add(Math.Round((tmpNumA - 1) * 100, 1) + "%");
@@ -340,16 +340,16 @@ public sealed partial class ItemBrowserForm : Form
                         {
                             myitem.SubItems.Add(string.Empty);
                         }
-                        myitem.SubItems.Add(xNode.GetAttribute("Variation"));
+                        myitem.SubItems.Add(xNode.GetAttribute("totalRating"));
                         myitem.SubItems.Add(Path.GetFileNameWithoutExtension(xFile));
-                        myitem.SubItems.Add(xNode.GetAttribute("xVar1") ?? string.Empty);
-                        myitem.SubItems.Add(xNode.GetAttribute("dbSaved") ?? string.Empty);
+                        myitem.SubItems.Add(xNode.GetAttribute("aetheriaLevel") ?? string.Empty);
+                        myitem.SubItems.Add(xNode.GetAttribute("coverage") ?? string.Empty);
 
                         list.Add(myitem);
 
                         if (!itemPaths.ContainsKey(myitem))
                         {
-                            string savedText = xNode.GetAttribute("TextColor");
+                            string savedText = xNode.GetAttribute("objectClass");
                             if (savedText != string.Empty)
                             {
                                 itemPaths.Add(myitem, savedText);
@@ -499,31 +499,31 @@ public sealed partial class ItemBrowserForm : Form
         string textColor = string.Empty;
         string backLabel = string.Empty;
         string oldSaved = string.Empty;
-        foreach (string xFile in Directory.GetFiles(folderPath + @"\Compressed\Character", "*.xml"))//--- Character File Search
+        foreach (string xFile in Directory.GetFiles(folderPath + @"\", "*.xml"))//--- Character File Search
         {
             var xDoc = new XmlDocument();
             xDoc.XmlResolver = null;
             xDoc.Load(xFile);
 
-            foreach (XmlElement xNode in xDoc.DocumentElement.SelectNodes("Quests/Quest/LootedItems/Item"))//--- XmlItems
+            foreach (XmlElement xNode in xDoc.DocumentElement.SelectNodes("Loot"))//--- XmlItems
             {
                 string checkThis = string.Empty;
-                if (GetLabelForCode(Convert.ToInt32(xNode.GetAttribute("Field3"))) != string.Empty)
+                if (GetLabelForCode(Convert.ToInt32(xNode.GetAttribute("value"))) != string.Empty)
                 {
-                    checkThis = GetLabelForCode(Convert.ToInt32(xNode.GetAttribute("Field3"))) + " | " + xNode.GetAttribute("Name");
+                    checkThis = GetLabelForCode(Convert.ToInt32(xNode.GetAttribute("value"))) + ", " + xNode.GetAttribute("name");
                 }
                 else
                 {
-                    checkThis = xNode.GetAttribute("Name");
+                    checkThis = xNode.GetAttribute("name");
                 }
 
                 if (checkThis == rSetName && rFileName == Path.GetFileNameWithoutExtension(xFile))
                 {
-                    if (changeText == xNode.GetAttribute("Field7") || changeText == "<None>")
+                    if (changeText == xNode.GetAttribute("workmanship") || changeText == "<None>")
                     {
-                        textColor = (xNode.GetAttribute("TextColor") ?? string.Empty);
-                        backLabel = (xNode.GetAttribute("BackColor") ?? string.Empty);
-                        oldSaved = (xNode.GetAttribute("dbSaved") ?? string.Empty);
+                        textColor = (xNode.GetAttribute("objectClass") ?? string.Empty);
+                        backLabel = (xNode.GetAttribute("coverage") ?? string.Empty);
+                        oldSaved = (xNode.GetAttribute("coverage") ?? string.Empty);
                     }
                 }
             }

@@ -9,35 +9,35 @@ public sealed partial class ItemBrowserForm : Form
 {
     private void LoadWandStaffOrbs()
     {
-        if (Directory.Exists(this.folderPath + "\\loot\\"))
+        if (Directory.Exists(this.folderPath + "\\"))
         {
             List<ListViewItem> list = new List<ListViewItem>();
-            string[] files = Directory.GetFiles(this.folderPath + "\\loot\\", "*.xml");
+            string[] files = Directory.GetFiles(this.folderPath + "\\", "*.xml");
             for (int i = 0; i < files.Length; i++)
             {
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.Load(files[i]);
-                foreach (XmlElement node in xmlDoc.DocumentElement.SelectNodes("//LootItem[@WieldedLevel > 0]"))
+                foreach (XmlElement node in xmlDoc.DocumentElement.SelectNodes("//Loot[@icon > 0]"))
                 {
-                    if (!node.GetAttribute("Name").ToLower().Contains("Wand"))
+                    if (!node.GetAttribute("name").ToLower().Contains("wand"))
                     {
                         continue;
                     }
 
                     string text;
-                    if ((ItemBrowserForm.ObjectClass)Enum.Parse(typeof(ItemBrowserForm.ObjectClass), node.GetAttribute("obClass")) == ItemBrowserForm.ObjectClass.WandStaffOrb)
+                    if ((ItemBrowserForm.ObjectClass)Enum.Parse(typeof(ItemBrowserForm.ObjectClass), node.GetAttribute("objectClass")) == ItemBrowserForm.ObjectClass.WandStaffOrb)
                     {
-                        if (this.GetLabelForCode(Convert.ToInt32(node.GetAttribute("spellTemplateID"))) != string.Empty)
+                        if (this.GetLabelForCode(Convert.ToInt32(node.GetAttribute("value"))) != string.Empty)
                         {
-                            text = this.GetLabelForCode(Convert.ToInt32(node.GetAttribute("spellTemplateID"))) + " - " + node.GetAttribute("FullName");
+                            text = this.GetLabelForCode(Convert.ToInt32(node.GetAttribute("value"))) + ", " + node.GetAttribute("name");
                         }
 
                         else
                         {
-                            text = node.GetAttribute("FullName");
+                            text = node.GetAttribute("name");
                         }
 
-                        int num2 = Convert.ToInt32(node.GetAttribute("Actions"));
+                        int num2 = Convert.ToInt32(node.GetAttribute("workmanship"));
                         if (num2 < 0)
                         {
                             num2 = 0;
@@ -45,14 +45,14 @@ public sealed partial class ItemBrowserForm : Form
 
                         else
                         {
-                            num2 = Convert.ToInt32(node.GetAttribute("Actions"));
+                            num2 = Convert.ToInt32(node.GetAttribute("workmanship"));
                         }
 
                         ListViewItem listViewItem = new ListViewItem(text);
-                        listViewItem.SubItems.Add(node.GetAttribute("Mass"));
-                        listViewItem.SubItems.Add(node.GetAttribute("Bulk"));
+                        listViewItem.SubItems.Add(node.GetAttribute("iconString"));
+                        listViewItem.SubItems.Add(node.GetAttribute("elementalDamageVsMonstersBonus"));
                         double num8 = 0.0;
-                        double.TryParse(node.GetAttribute("dimX"), out num8);
+                        double.TryParse(node.GetAttribute("damageVsMonstersBonus"), out num8);
                         if (num8 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num8 - 1.0) * 100.0) + "%");
@@ -64,7 +64,7 @@ public sealed partial class ItemBrowserForm : Form
                         }
 
                         double num9 = 0.0;
-                        double.TryParse(node.GetAttribute("dimY"), out num9);
+                        double.TryParse(node.GetAttribute("damageResistRatingBonus"), out num9);
                         if (num9 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num9 - 1.0) * 100.0) + "%");
@@ -75,15 +75,15 @@ public sealed partial class ItemBrowserForm : Form
                             listViewItem.SubItems.Add(string.Empty);
                         }
 
-                        listViewItem.SubItems.Add(node.GetAttribute("Material"));
-                        listViewItem.SubItems.Add(node.GetAttribute("Name"));
-                        listViewItem.SubItems.Add(node.GetAttribute("spellTemplateID"));
-                        listViewItem.SubItems.Add(node.GetAttribute("Professions"));
-                        listViewItem.SubItems.Add(node.GetAttribute("WieldedLevel"));
+                        listViewItem.SubItems.Add(node.GetAttribute("spells"));
+                        listViewItem.SubItems.Add(node.GetAttribute("type"));
+                        listViewItem.SubItems.Add(node.GetAttribute("value"));
+                        listViewItem.SubItems.Add(node.GetAttribute("imbued"));
+                        listViewItem.SubItems.Add(node.GetAttribute("icon"));
                         listViewItem.SubItems.Add(num2.ToString());
-                        listViewItem.SubItems.Add(node.GetAttribute("Recharge"));
+                        listViewItem.SubItems.Add(node.GetAttribute("burden"));
                         double num10 = 0.0;
-                        double.TryParse(node.GetAttribute("dimZ"), out num10);
+                        double.TryParse(node.GetAttribute("critResistRatingBonus"), out num10);
                         if (num10 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num10 - 1.0) * 100.0, 1) + "%");
@@ -95,7 +95,7 @@ public sealed partial class ItemBrowserForm : Form
                         }
 
                         double num11 = 0.0;
-                        double.TryParse(node.GetAttribute("Weight"), out num11);
+                        double.TryParse(node.GetAttribute("manaConversionBonus"), out num11);
                         if (num11 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num11 - 1.0) * 100.0, 1) + "%");
@@ -106,18 +106,18 @@ public sealed partial class ItemBrowserForm : Form
                             listViewItem.SubItems.Add(string.Empty);
                         }
 
-                        listViewItem.SubItems.Add(node.GetAttribute("ObType"));
+                        listViewItem.SubItems.Add(node.GetAttribute("totalRating"));
                         listViewItem.SubItems.Add(Path.GetFileNameWithoutExtension(files[i]));
-                        listViewItem.SubItems.Add(node.GetAttribute("InGameX") ?? string.Empty);
-                        listViewItem.SubItems.Add(node.GetAttribute("InGameY") ?? string.Empty);
-                        if (!this.MatchesFilter(text, node.GetAttribute("Professions"), node.GetAttribute("spellTemplateID")))
+                        listViewItem.SubItems.Add(node.GetAttribute("aetheriaLevel") ?? string.Empty);
+                        listViewItem.SubItems.Add(node.GetAttribute("coverage") ?? string.Empty);
+                        if (!this.MatchesFilter(text, node.GetAttribute("imbued"), node.GetAttribute("value")))
                         {
                             list.Add(listViewItem);
                         }
 
                         if (!this.itemPaths.ContainsKey(listViewItem))
                         {
-                            string attribute = node.GetAttribute("obClass");
+                            string attribute = node.GetAttribute("objectClass");
                             if (attribute != string.Empty)
                             {
                                 this.itemPaths.Add(listViewItem, attribute);
@@ -155,7 +155,7 @@ public sealed partial class ItemBrowserForm : Form
 
     public bool HasRepeatedMatch(XmlElement itemnode)
     {
-        if (Regex.Matches(itemnode.GetAttribute("Name").ToLower(), "\\bwand\\b").Count >= 2)
+        if (Regex.Matches(itemnode.GetAttribute("name").ToLower(), "\\bwand\\b").Count >= 2)
         {
             return true;
         }
@@ -165,30 +165,30 @@ public sealed partial class ItemBrowserForm : Form
 
     private void LoadEntriesWithTag()
     {
-        if (Directory.Exists(this.folderPath + "\\loot\\"))
+        if (Directory.Exists(this.folderPath + "\\"))
         {
             List<ListViewItem> list = new List<ListViewItem>();
-            string[] files = Directory.GetFiles(this.folderPath + "\\loot\\", "*.xml");
+            string[] files = Directory.GetFiles(this.folderPath + "\\", "*.xml");
             for (int i = 0; i < files.Length; i++)
             {
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.Load(files[i]);
-                foreach (XmlElement node in xmlDoc.DocumentElement.SelectNodes("//LootItem[@WieldedLevel > 0]"))
+                foreach (XmlElement node in xmlDoc.DocumentElement.SelectNodes("//Loot[@icon > 0]"))
                 {
-                    if (node.GetAttribute("Material").ToLower() != "wand" && this.HasRepeatedMatch(node) && node.GetAttribute("ObType") != string.Empty)
+                    if (node.GetAttribute("spells").ToLower() != "wand" && this.HasRepeatedMatch(node) && node.GetAttribute("totalRating") != string.Empty)
                     {
                         string text;
-                        if (this.GetLabelForCode(Convert.ToInt32(node.GetAttribute("spellTemplateID"))) != string.Empty)
+                        if (this.GetLabelForCode(Convert.ToInt32(node.GetAttribute("value"))) != string.Empty)
                         {
-                            text = this.GetLabelForCode(Convert.ToInt32(node.GetAttribute("spellTemplateID"))) + " - " + node.GetAttribute("FullName");
+                            text = this.GetLabelForCode(Convert.ToInt32(node.GetAttribute("value"))) + ", " + node.GetAttribute("name");
                         }
 
                         else
                         {
-                            text = node.GetAttribute("FullName");
+                            text = node.GetAttribute("name");
                         }
 
-                        int num2 = Convert.ToInt32(node.GetAttribute("Actions"));
+                        int num2 = Convert.ToInt32(node.GetAttribute("workmanship"));
                         if (num2 < 0)
                         {
                             num2 = 0;
@@ -196,14 +196,14 @@ public sealed partial class ItemBrowserForm : Form
 
                         else
                         {
-                            num2 = Convert.ToInt32(node.GetAttribute("Actions"));
+                            num2 = Convert.ToInt32(node.GetAttribute("workmanship"));
                         }
 
                         ListViewItem listViewItem = new ListViewItem(text);
-                        listViewItem.SubItems.Add(node.GetAttribute("Mass"));
-                        listViewItem.SubItems.Add(node.GetAttribute("Bulk"));
+                        listViewItem.SubItems.Add(node.GetAttribute("iconString"));
+                        listViewItem.SubItems.Add(node.GetAttribute("elementalDamageVsMonstersBonus"));
                         double num8 = 0.0;
-                        double.TryParse(node.GetAttribute("dimX"), out num8);
+                        double.TryParse(node.GetAttribute("damageVsMonstersBonus"), out num8);
                         if (num8 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num8 - 1.0) * 100.0) + "%");
@@ -215,7 +215,7 @@ public sealed partial class ItemBrowserForm : Form
                         }
 
                         double num9 = 0.0;
-                        double.TryParse(node.GetAttribute("dimY"), out num9);
+                        double.TryParse(node.GetAttribute("damageResistRatingBonus"), out num9);
                         if (num9 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num9 - 1.0) * 100.0) + "%");
@@ -226,15 +226,15 @@ public sealed partial class ItemBrowserForm : Form
                             listViewItem.SubItems.Add(string.Empty);
                         }
 
-                        listViewItem.SubItems.Add(node.GetAttribute("Material"));
-                        listViewItem.SubItems.Add(node.GetAttribute("Name"));
-                        listViewItem.SubItems.Add(node.GetAttribute("spellTemplateID"));
-                        listViewItem.SubItems.Add(node.GetAttribute("Professions"));
-                        listViewItem.SubItems.Add(node.GetAttribute("WieldedLevel"));
+                        listViewItem.SubItems.Add(node.GetAttribute("spells"));
+                        listViewItem.SubItems.Add(node.GetAttribute("type"));
+                        listViewItem.SubItems.Add(node.GetAttribute("value"));
+                        listViewItem.SubItems.Add(node.GetAttribute("imbued"));
+                        listViewItem.SubItems.Add(node.GetAttribute("icon"));
                         listViewItem.SubItems.Add(num2.ToString());
-                        listViewItem.SubItems.Add(node.GetAttribute("Recharge"));
+                        listViewItem.SubItems.Add(node.GetAttribute("burden"));
                         double num10 = 0.0;
-                        double.TryParse(node.GetAttribute("dimZ"), out num10);
+                        double.TryParse(node.GetAttribute("critResistRatingBonus"), out num10);
                         if (num10 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num10 - 1.0) * 100.0, 1) + "%");
@@ -246,7 +246,7 @@ public sealed partial class ItemBrowserForm : Form
                         }
 
                         double num11 = 0.0;
-                        double.TryParse(node.GetAttribute("Weight"), out num11);
+                        double.TryParse(node.GetAttribute("manaConversionBonus"), out num11);
                         if (num11 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num11 - 1.0) * 100.0, 1) + "%");
@@ -257,18 +257,18 @@ public sealed partial class ItemBrowserForm : Form
                             listViewItem.SubItems.Add(string.Empty);
                         }
 
-                        listViewItem.SubItems.Add(node.GetAttribute("ObType"));
+                        listViewItem.SubItems.Add(node.GetAttribute("totalRating"));
                         listViewItem.SubItems.Add(Path.GetFileNameWithoutExtension(files[i]));
-                        listViewItem.SubItems.Add(node.GetAttribute("InGameX") ?? string.Empty);
-                        listViewItem.SubItems.Add(node.GetAttribute("InGameY") ?? string.Empty);
-                        if (!this.MatchesFilter(text, node.GetAttribute("Professions"), node.GetAttribute("spellTemplateID")))
+                        listViewItem.SubItems.Add(node.GetAttribute("aetheriaLevel") ?? string.Empty);
+                        listViewItem.SubItems.Add(node.GetAttribute("coverage") ?? string.Empty);
+                        if (!this.MatchesFilter(text, node.GetAttribute("imbued"), node.GetAttribute("value")))
                         {
                             list.Add(listViewItem);
                         }
 
                         if (!this.itemPaths.ContainsKey(listViewItem))
                         {
-                            string attribute = node.GetAttribute("obClass");
+                            string attribute = node.GetAttribute("objectClass");
                             if (attribute != string.Empty)
                             {
                                 this.itemPaths.Add(listViewItem, attribute);
@@ -286,30 +286,30 @@ public sealed partial class ItemBrowserForm : Form
 
     private void LoadEntriesWithoutTag()
     {
-        if (Directory.Exists(this.folderPath + "\\loot\\"))
+        if (Directory.Exists(this.folderPath + "\\"))
         {
             List<ListViewItem> list = new List<ListViewItem>();
-            string[] files = Directory.GetFiles(this.folderPath + "\\loot\\", "*.xml");
+            string[] files = Directory.GetFiles(this.folderPath + "\\", "*.xml");
             for (int i = 0; i < files.Length; i++)
             {
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.Load(files[i]);
-                foreach (XmlElement node in xmlDoc.DocumentElement.SelectNodes("//LootItem[@WieldedLevel > 0]"))
+                foreach (XmlElement node in xmlDoc.DocumentElement.SelectNodes("//Loot[@icon > 0]"))
                 {
-                    if (node.GetAttribute("Material").ToLower() != "wand" && this.HasRepeatedMatch(node) && node.GetAttribute("ObType") == string.Empty)
+                    if (node.GetAttribute("spells").ToLower() != "wand" && this.HasRepeatedMatch(node) && node.GetAttribute("totalRating") == string.Empty)
                     {
                         string text;
-                        if (this.GetLabelForCode(Convert.ToInt32(node.GetAttribute("spellTemplateID"))) != string.Empty)
+                        if (this.GetLabelForCode(Convert.ToInt32(node.GetAttribute("value"))) != string.Empty)
                         {
-                            text = this.GetLabelForCode(Convert.ToInt32(node.GetAttribute("spellTemplateID"))) + " - " + node.GetAttribute("FullName");
+                            text = this.GetLabelForCode(Convert.ToInt32(node.GetAttribute("value"))) + ", " + node.GetAttribute("name");
                         }
 
                         else
                         {
-                            text = node.GetAttribute("FullName");
+                            text = node.GetAttribute("name");
                         }
 
-                        int num2 = Convert.ToInt32(node.GetAttribute("Actions"));
+                        int num2 = Convert.ToInt32(node.GetAttribute("workmanship"));
                         if (num2 < 0)
                         {
                             num2 = 0;
@@ -317,14 +317,14 @@ public sealed partial class ItemBrowserForm : Form
 
                         else
                         {
-                            num2 = Convert.ToInt32(node.GetAttribute("Actions"));
+                            num2 = Convert.ToInt32(node.GetAttribute("workmanship"));
                         }
 
                         ListViewItem listViewItem = new ListViewItem(text);
-                        listViewItem.SubItems.Add(node.GetAttribute("Mass"));
-                        listViewItem.SubItems.Add(node.GetAttribute("Bulk"));
+                        listViewItem.SubItems.Add(node.GetAttribute("iconString"));
+                        listViewItem.SubItems.Add(node.GetAttribute("elementalDamageVsMonstersBonus"));
                         double num8 = 0.0;
-                        double.TryParse(node.GetAttribute("dimX"), out num8);
+                        double.TryParse(node.GetAttribute("damageVsMonstersBonus"), out num8);
                         if (num8 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num8 - 1.0) * 100.0) + "%");
@@ -336,7 +336,7 @@ public sealed partial class ItemBrowserForm : Form
                         }
 
                         double num9 = 0.0;
-                        double.TryParse(node.GetAttribute("dimY"), out num9);
+                        double.TryParse(node.GetAttribute("damageResistRatingBonus"), out num9);
                         if (num9 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num9 - 1.0) * 100.0) + "%");
@@ -347,15 +347,15 @@ public sealed partial class ItemBrowserForm : Form
                             listViewItem.SubItems.Add(string.Empty);
                         }
 
-                        listViewItem.SubItems.Add(node.GetAttribute("Material"));
-                        listViewItem.SubItems.Add(node.GetAttribute("Name"));
-                        listViewItem.SubItems.Add(node.GetAttribute("spellTemplateID"));
-                        listViewItem.SubItems.Add(node.GetAttribute("Professions"));
-                        listViewItem.SubItems.Add(node.GetAttribute("WieldedLevel"));
+                        listViewItem.SubItems.Add(node.GetAttribute("spells"));
+                        listViewItem.SubItems.Add(node.GetAttribute("type"));
+                        listViewItem.SubItems.Add(node.GetAttribute("value"));
+                        listViewItem.SubItems.Add(node.GetAttribute("imbued"));
+                        listViewItem.SubItems.Add(node.GetAttribute("icon"));
                         listViewItem.SubItems.Add(num2.ToString());
-                        listViewItem.SubItems.Add(node.GetAttribute("Recharge"));
+                        listViewItem.SubItems.Add(node.GetAttribute("burden"));
                         double num10 = 0.0;
-                        double.TryParse(node.GetAttribute("dimZ"), out num10);
+                        double.TryParse(node.GetAttribute("critResistRatingBonus"), out num10);
                         if (num10 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num10 - 1.0) * 100.0, 1) + "%");
@@ -367,7 +367,7 @@ public sealed partial class ItemBrowserForm : Form
                         }
 
                         double num11 = 0.0;
-                        double.TryParse(node.GetAttribute("Weight"), out num11);
+                        double.TryParse(node.GetAttribute("manaConversionBonus"), out num11);
                         if (num11 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num11 - 1.0) * 100.0, 1) + "%");
@@ -378,18 +378,18 @@ public sealed partial class ItemBrowserForm : Form
                             listViewItem.SubItems.Add(string.Empty);
                         }
 
-                        listViewItem.SubItems.Add(node.GetAttribute("ObType"));
+                        listViewItem.SubItems.Add(node.GetAttribute("totalRating"));
                         listViewItem.SubItems.Add(Path.GetFileNameWithoutExtension(files[i]));
-                        listViewItem.SubItems.Add(node.GetAttribute("InGameX") ?? string.Empty);
-                        listViewItem.SubItems.Add(node.GetAttribute("InGameY") ?? string.Empty);
-                        if (!this.MatchesFilter(text, node.GetAttribute("Professions"), node.GetAttribute("spellTemplateID")))
+                        listViewItem.SubItems.Add(node.GetAttribute("aetheriaLevel") ?? string.Empty);
+                        listViewItem.SubItems.Add(node.GetAttribute("coverage") ?? string.Empty);
+                        if (!this.MatchesFilter(text, node.GetAttribute("imbued"), node.GetAttribute("value")))
                         {
                             list.Add(listViewItem);
                         }
 
                         if (!this.itemPaths.ContainsKey(listViewItem))
                         {
-                            string attribute = node.GetAttribute("obClass");
+                            string attribute = node.GetAttribute("objectClass");
                             if (attribute != string.Empty)
                             {
                                 this.itemPaths.Add(listViewItem, attribute);
@@ -407,30 +407,30 @@ public sealed partial class ItemBrowserForm : Form
 
     private void LoadNonStaffEntries()
     {
-        if (Directory.Exists(this.folderPath + "\\loot\\"))
+        if (Directory.Exists(this.folderPath + "\\"))
         {
             List<ListViewItem> list = new List<ListViewItem>();
-            string[] files = Directory.GetFiles(this.folderPath + "\\loot\\", "*.xml");
+            string[] files = Directory.GetFiles(this.folderPath + "\\", "*.xml");
             for (int i = 0; i < files.Length; i++)
             {
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.Load(files[i]);
-                foreach (XmlElement node in xmlDoc.DocumentElement.SelectNodes("//LootItem[@WieldedLevel > 0]"))
+                foreach (XmlElement node in xmlDoc.DocumentElement.SelectNodes("//Loot[@icon > 0]"))
                 {
-                    if (node.GetAttribute("Material").ToLower() == "wand" && this.HasRepeatedMatch(node) && node.GetAttribute("ObType") != string.Empty)
+                    if (node.GetAttribute("spells").ToLower() == "wand" && this.HasRepeatedMatch(node) && node.GetAttribute("totalRating") != string.Empty)
                     {
                         string text;
-                        if (this.GetLabelForCode(Convert.ToInt32(node.GetAttribute("spellTemplateID"))) != string.Empty)
+                        if (this.GetLabelForCode(Convert.ToInt32(node.GetAttribute("value"))) != string.Empty)
                         {
-                            text = this.GetLabelForCode(Convert.ToInt32(node.GetAttribute("spellTemplateID"))) + " - " + node.GetAttribute("FullName");
+                            text = this.GetLabelForCode(Convert.ToInt32(node.GetAttribute("value"))) + ", " + node.GetAttribute("name");
                         }
 
                         else
                         {
-                            text = node.GetAttribute("FullName");
+                            text = node.GetAttribute("name");
                         }
 
-                        int num2 = Convert.ToInt32(node.GetAttribute("Actions"));
+                        int num2 = Convert.ToInt32(node.GetAttribute("workmanship"));
                         if (num2 < 0)
                         {
                             num2 = 0;
@@ -438,14 +438,14 @@ public sealed partial class ItemBrowserForm : Form
 
                         else
                         {
-                            num2 = Convert.ToInt32(node.GetAttribute("Actions"));
+                            num2 = Convert.ToInt32(node.GetAttribute("workmanship"));
                         }
 
                         ListViewItem listViewItem = new ListViewItem(text);
-                        listViewItem.SubItems.Add(node.GetAttribute("Mass"));
-                        listViewItem.SubItems.Add(node.GetAttribute("Bulk"));
+                        listViewItem.SubItems.Add(node.GetAttribute("iconString"));
+                        listViewItem.SubItems.Add(node.GetAttribute("elementalDamageVsMonstersBonus"));
                         double num8 = 0.0;
-                        double.TryParse(node.GetAttribute("dimX"), out num8);
+                        double.TryParse(node.GetAttribute("damageVsMonstersBonus"), out num8);
                         if (num8 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num8 - 1.0) * 100.0) + "%");
@@ -457,7 +457,7 @@ public sealed partial class ItemBrowserForm : Form
                         }
 
                         double num9 = 0.0;
-                        double.TryParse(node.GetAttribute("dimY"), out num9);
+                        double.TryParse(node.GetAttribute("damageResistRatingBonus"), out num9);
                         if (num9 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num9 - 1.0) * 100.0) + "%");
@@ -468,15 +468,15 @@ public sealed partial class ItemBrowserForm : Form
                             listViewItem.SubItems.Add(string.Empty);
                         }
 
-                        listViewItem.SubItems.Add(node.GetAttribute("Material"));
-                        listViewItem.SubItems.Add(node.GetAttribute("Name"));
-                        listViewItem.SubItems.Add(node.GetAttribute("spellTemplateID"));
-                        listViewItem.SubItems.Add(node.GetAttribute("Professions"));
-                        listViewItem.SubItems.Add(node.GetAttribute("WieldedLevel"));
+                        listViewItem.SubItems.Add(node.GetAttribute("spells"));
+                        listViewItem.SubItems.Add(node.GetAttribute("type"));
+                        listViewItem.SubItems.Add(node.GetAttribute("value"));
+                        listViewItem.SubItems.Add(node.GetAttribute("imbued"));
+                        listViewItem.SubItems.Add(node.GetAttribute("icon"));
                         listViewItem.SubItems.Add(num2.ToString());
-                        listViewItem.SubItems.Add(node.GetAttribute("Recharge"));
+                        listViewItem.SubItems.Add(node.GetAttribute("burden"));
                         double num10 = 0.0;
-                        double.TryParse(node.GetAttribute("dimZ"), out num10);
+                        double.TryParse(node.GetAttribute("critResistRatingBonus"), out num10);
                         if (num10 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num10 - 1.0) * 100.0, 1) + "%");
@@ -488,7 +488,7 @@ public sealed partial class ItemBrowserForm : Form
                         }
 
                         double num11 = 0.0;
-                        double.TryParse(node.GetAttribute("Weight"), out num11);
+                        double.TryParse(node.GetAttribute("manaConversionBonus"), out num11);
                         if (num11 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num11 - 1.0) * 100.0, 1) + "%");
@@ -499,18 +499,18 @@ public sealed partial class ItemBrowserForm : Form
                             listViewItem.SubItems.Add(string.Empty);
                         }
 
-                        listViewItem.SubItems.Add(node.GetAttribute("ObType"));
+                        listViewItem.SubItems.Add(node.GetAttribute("totalRating"));
                         listViewItem.SubItems.Add(Path.GetFileNameWithoutExtension(files[i]));
-                        listViewItem.SubItems.Add(node.GetAttribute("InGameX") ?? string.Empty);
-                        listViewItem.SubItems.Add(node.GetAttribute("InGameY") ?? string.Empty);
-                        if (!this.MatchesFilter(text, node.GetAttribute("Professions"), node.GetAttribute("spellTemplateID")))
+                        listViewItem.SubItems.Add(node.GetAttribute("aetheriaLevel") ?? string.Empty);
+                        listViewItem.SubItems.Add(node.GetAttribute("coverage") ?? string.Empty);
+                        if (!this.MatchesFilter(text, node.GetAttribute("imbued"), node.GetAttribute("value")))
                         {
                             list.Add(listViewItem);
                         }
 
                         if (!this.itemPaths.ContainsKey(listViewItem))
                         {
-                            string attribute = node.GetAttribute("obClass");
+                            string attribute = node.GetAttribute("objectClass");
                             if (attribute != string.Empty)
                             {
                                 this.itemPaths.Add(listViewItem, attribute);
@@ -528,30 +528,30 @@ public sealed partial class ItemBrowserForm : Form
 
     private void LoadUntaggedEntries()
     {
-        if (Directory.Exists(this.folderPath + "\\loot\\"))
+        if (Directory.Exists(this.folderPath + "\\"))
         {
             List<ListViewItem> list = new List<ListViewItem>();
-            string[] files = Directory.GetFiles(this.folderPath + "\\loot\\", "*.xml");
+            string[] files = Directory.GetFiles(this.folderPath + "\\", "*.xml");
             for (int i = 0; i < files.Length; i++)
             {
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.Load(files[i]);
-                foreach (XmlElement node in xmlDoc.DocumentElement.SelectNodes("//LootItem[@WieldedLevel > 0]"))
+                foreach (XmlElement node in xmlDoc.DocumentElement.SelectNodes("//Loot[@icon > 0]"))
                 {
-                    if (node.GetAttribute("Material").ToLower() == "wand" && this.HasRepeatedMatch(node) && node.GetAttribute("ObType") == string.Empty)
+                    if (node.GetAttribute("spells").ToLower() == "wand" && this.HasRepeatedMatch(node) && node.GetAttribute("totalRating") == string.Empty)
                     {
                         string text;
-                        if (this.GetLabelForCode(Convert.ToInt32(node.GetAttribute("spellTemplateID"))) != string.Empty)
+                        if (this.GetLabelForCode(Convert.ToInt32(node.GetAttribute("value"))) != string.Empty)
                         {
-                            text = this.GetLabelForCode(Convert.ToInt32(node.GetAttribute("spellTemplateID"))) + " - " + node.GetAttribute("FullName");
+                            text = this.GetLabelForCode(Convert.ToInt32(node.GetAttribute("value"))) + ", " + node.GetAttribute("name");
                         }
 
                         else
                         {
-                            text = node.GetAttribute("FullName");
+                            text = node.GetAttribute("name");
                         }
 
-                        int num2 = Convert.ToInt32(node.GetAttribute("Actions"));
+                        int num2 = Convert.ToInt32(node.GetAttribute("workmanship"));
                         if (num2 < 0)
                         {
                             num2 = 0;
@@ -559,14 +559,14 @@ public sealed partial class ItemBrowserForm : Form
 
                         else
                         {
-                            num2 = Convert.ToInt32(node.GetAttribute("Actions"));
+                            num2 = Convert.ToInt32(node.GetAttribute("workmanship"));
                         }
 
                         ListViewItem listViewItem = new ListViewItem(text);
-                        listViewItem.SubItems.Add(node.GetAttribute("Mass"));
-                        listViewItem.SubItems.Add(node.GetAttribute("Bulk"));
+                        listViewItem.SubItems.Add(node.GetAttribute("iconString"));
+                        listViewItem.SubItems.Add(node.GetAttribute("elementalDamageVsMonstersBonus"));
                         double num8 = 0.0;
-                        double.TryParse(node.GetAttribute("dimX"), out num8);
+                        double.TryParse(node.GetAttribute("damageVsMonstersBonus"), out num8);
                         if (num8 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num8 - 1.0) * 100.0) + "%");
@@ -578,7 +578,7 @@ public sealed partial class ItemBrowserForm : Form
                         }
 
                         double num9 = 0.0;
-                        double.TryParse(node.GetAttribute("dimY"), out num9);
+                        double.TryParse(node.GetAttribute("damageResistRatingBonus"), out num9);
                         if (num9 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num9 - 1.0) * 100.0) + "%");
@@ -589,15 +589,15 @@ public sealed partial class ItemBrowserForm : Form
                             listViewItem.SubItems.Add(string.Empty);
                         }
 
-                        listViewItem.SubItems.Add(node.GetAttribute("Material"));
-                        listViewItem.SubItems.Add(node.GetAttribute("Name"));
-                        listViewItem.SubItems.Add(node.GetAttribute("spellTemplateID"));
-                        listViewItem.SubItems.Add(node.GetAttribute("Professions"));
-                        listViewItem.SubItems.Add(node.GetAttribute("WieldedLevel"));
+                        listViewItem.SubItems.Add(node.GetAttribute("spells"));
+                        listViewItem.SubItems.Add(node.GetAttribute("type"));
+                        listViewItem.SubItems.Add(node.GetAttribute("value"));
+                        listViewItem.SubItems.Add(node.GetAttribute("imbued"));
+                        listViewItem.SubItems.Add(node.GetAttribute("icon"));
                         listViewItem.SubItems.Add(num2.ToString());
-                        listViewItem.SubItems.Add(node.GetAttribute("Recharge"));
+                        listViewItem.SubItems.Add(node.GetAttribute("burden"));
                         double num10 = 0.0;
-                        double.TryParse(node.GetAttribute("dimZ"), out num10);
+                        double.TryParse(node.GetAttribute("critResistRatingBonus"), out num10);
                         if (num10 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num10 - 1.0) * 100.0, 1) + "%");
@@ -609,7 +609,7 @@ public sealed partial class ItemBrowserForm : Form
                         }
 
                         double num11 = 0.0;
-                        double.TryParse(node.GetAttribute("Weight"), out num11);
+                        double.TryParse(node.GetAttribute("manaConversionBonus"), out num11);
                         if (num11 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num11 - 1.0) * 100.0, 1) + "%");
@@ -620,18 +620,18 @@ public sealed partial class ItemBrowserForm : Form
                             listViewItem.SubItems.Add(string.Empty);
                         }
 
-                        listViewItem.SubItems.Add(node.GetAttribute("ObType"));
+                        listViewItem.SubItems.Add(node.GetAttribute("totalRating"));
                         listViewItem.SubItems.Add(Path.GetFileNameWithoutExtension(files[i]));
-                        listViewItem.SubItems.Add(node.GetAttribute("InGameX") ?? string.Empty);
-                        listViewItem.SubItems.Add(node.GetAttribute("InGameY") ?? string.Empty);
-                        if (!this.MatchesFilter(text, node.GetAttribute("Professions"), node.GetAttribute("spellTemplateID")))
+                        listViewItem.SubItems.Add(node.GetAttribute("aetheriaLevel") ?? string.Empty);
+                        listViewItem.SubItems.Add(node.GetAttribute("coverage") ?? string.Empty);
+                        if (!this.MatchesFilter(text, node.GetAttribute("imbued"), node.GetAttribute("value")))
                         {
                             list.Add(listViewItem);
                         }
 
                         if (!this.itemPaths.ContainsKey(listViewItem))
                         {
-                            string attribute = node.GetAttribute("obClass");
+                            string attribute = node.GetAttribute("objectClass");
                             if (attribute != string.Empty)
                             {
                                 this.itemPaths.Add(listViewItem, attribute);

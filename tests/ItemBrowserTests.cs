@@ -1,0 +1,66 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+public class ItemBrowserTests
+{
+    [Fact]
+    public void SearchBoxListsTheItemsWhoseFieldsHoldTheText()
+    {
+        using (var browser = new Browser())
+        {
+            browser.Get<RichTextBox>("contentBox").Text = "wand";
+            Browser.Raise(browser.Get<RichTextBox>("contentBox"), "OnKeyDown", new KeyEventArgs(Keys.Return));
+
+            Assert.Equal(new[] { "Ebony, Lightning Wand" }, browser.Labels);
+            var cells = browser.Row("Ebony, Lightning Wand").SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
+            Assert.Equal(18, cells.Length);
+            Assert.Equal("10%", cells[3]);
+            Assert.Equal("15%", cells[4]);
+            Assert.Equal("Legendary Spirit Thirst; Legendary Hermetic Link", cells[6]);
+            Assert.Equal("73", cells[7]);
+            Assert.Equal("5", cells[9]);
+            Assert.Equal("13200", cells[10]);
+            Assert.Equal("Elemental Bonus: +12%", cells[14]);
+            Assert.Equal("Aerfalle", cells[15]);
+
+            browser.Get<RichTextBox>("contentBox").Text = "soldier";
+            browser.Get<Button>("actionButton").PerformClick();
+            Assert.Equal(new[] { "Gold, Helm" }, browser.Labels);
+        }
+    }
+
+    [Theory]
+    [InlineData("redoItem", "Copper, Gauntlets|Steel, Breastplate")]
+    [InlineData("cutItem", "Gold, Helm|Satin, Shirt")]
+    [InlineData("findItem", "Ebony, Lightning Wand|Oak, Compound Bow|Silver, Greaves|Steel, Tachi")]
+    [InlineData("selectAllItem", "Amethyst, Necklace|Iron, Sollerets")]
+    [InlineData("replaceItem", "Oak, Compound Bow|Steel, Tachi")]
+    [InlineData("goToLineItem", "Steel, Tachi")]
+    [InlineData("spellCheckItem", "Ebony, Lightning Wand")]
+    [InlineData("wordCountItem", "Ebony, Lightning Wand")]
+    public void EachLoadMenuAddsTheItemsItsConditionSelects(string menuItem, string expected)
+    {
+        using (var browser = new Browser())
+        {
+            browser.Click(menuItem);
+            browser.Click(menuItem);
+
+            Assert.Equal(expected.Split('|'), browser.Labels);
+        }
+    }
+
+    [Fact]
+    public void ClickingAColumnHeaderSortsByItThenReverses()
+    {
+        using (var browser = new Browser())
+        {
+            browser.Click("findItem");
+            Browser.Raise(browser.List, "OnColumnClick", new ColumnClickEventArgs(10));
+            Assert.Equal(new[] { "Oak, Compound Bow", "Ebony, Lightning Wand", "Steel, Tachi", "Silver, Greaves" }, browser.Labels);
+
+            Browser.Raise(browser.List, "OnColumnClick", new ColumnClickEventArgs(10));
+            Assert.Equal(new[] { "Silver, Greaves", "Steel, Tachi", "Ebony, Lightning Wand", "Oak, Compound Bow" }, browser.Labels);
+        }
+    }
+}
