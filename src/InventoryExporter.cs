@@ -596,7 +596,7 @@ namespace ReadInv
                     for (int i = 0; i < wo.SpellCount; i++)
                     {
                         Spell spell = fileService.SpellTable.GetById(wo.Spell(i));
-                        items = items + spell.Name + "; ";
+                        items = items + spell.Name + ", ";
                     }
                     if (items.Length >= 2)
                         items = items.Remove(items.Length - 2);

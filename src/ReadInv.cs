@@ -244,7 +244,7 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 
 	private void RemoveOutsideCategory(string key)
 	{
-		foreach (object obj in this.itemList.Items)
+		foreach (object obj in new System.Collections.ArrayList(this.itemList.Items))
 		{
 			ListViewItem item = (ListViewItem)obj;
 			bool matches = false;
@@ -265,7 +265,7 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 
 	private void RemoveSelectedOutsideCategory(string key)
 	{
-		foreach (object obj in this.itemList.Items)
+		foreach (object obj in new System.Collections.ArrayList(this.itemList.Items))
 		{
 			ListViewItem item = (ListViewItem)obj;
 			if (!item.Selected)

@@ -79,19 +79,25 @@ internal sealed class PluginRun : IDisposable
             return;
         using (var run = new PluginRun())
             run.RunFrames();
-        // The plug-in's settings share this process's config: give the browser its default colours back.
-        ((System.Configuration.ApplicationSettingsBase)typeof(PluginCore).Assembly.GetType("ReadInv.Properties.Settings").GetProperty("Default").GetValue(null)).Reset();
+    }
+
+    // The plug-in's and the browser's settings share this process's config file.
+    public static System.Configuration.ApplicationSettingsBase Settings
+    {
+        get { return (System.Configuration.ApplicationSettingsBase)typeof(PluginCore).Assembly.GetType("ReadInv.Properties.Settings").GetProperty("Default").GetValue(null); }
     }
 }
 
 // The item browser, shown, with its private parts reached by name.
 internal sealed class Browser : IDisposable
 {
-    public readonly ItemBrowserForm Form = new ItemBrowserForm();
+    public readonly ItemBrowserForm Form;
 
     public Browser()
     {
         PluginRun.EnsureExport();
+        PluginRun.Settings.Reset();
+        Form = new ItemBrowserForm();
         Form.Show();
         Application.DoEvents();
     }

@@ -17,7 +17,7 @@ public class ItemBrowserTests
             Assert.Equal(18, cells.Length);
             Assert.Equal("10%", cells[3]);
             Assert.Equal("15%", cells[4]);
-            Assert.Equal("Legendary Spirit Thirst; Legendary Hermetic Link", cells[6]);
+            Assert.Equal("Legendary Spirit Thirst, Legendary Hermetic Link", cells[6]);
             Assert.Equal("73", cells[7]);
             Assert.Equal("5", cells[9]);
             Assert.Equal("13200", cells[10]);

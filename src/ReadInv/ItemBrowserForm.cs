@@ -14,7 +14,7 @@ public sealed partial class ItemBrowserForm : Form
 		text += StringLookup.cc(-1623446028);
 		foreach (ListViewItem listViewItem in this.itemList.SelectedItems)
 		{
-			ListViewItem.ListViewSubItemCollection subItems = new ListViewItem.ListViewSubItemCollection(listViewItem);
+			ListViewItem.ListViewSubItemCollection subItems = listViewItem.SubItems;
 			string text2 = string.Empty;
 			string text3 = string.Empty;
 			string text6 = string.Empty;
@@ -173,7 +173,7 @@ public sealed partial class ItemBrowserForm : Form
 		this.pathMap.Clear();
 		foreach (ListViewItem listViewItem in this.itemList.SelectedItems)
 		{
-			ListViewItem.ListViewSubItemCollection subItems = new ListViewItem.ListViewSubItemCollection(listViewItem);
+			ListViewItem.ListViewSubItemCollection subItems = listViewItem.SubItems;
 			string text = string.Empty;
 			string text2 = string.Empty;
 			string text3 = string.Empty;
@@ -569,7 +569,7 @@ public sealed partial class ItemBrowserForm : Form
 		{
 			foreach (ListViewItem listViewItem2 in this.itemList.SelectedItems)
 			{
-				ListViewItem.ListViewSubItemCollection subItems2 = new ListViewItem.ListViewSubItemCollection(listViewItem2);
+				ListViewItem.ListViewSubItemCollection subItems2 = listViewItem2.SubItems;
 				string text9 = string.Empty;
 				string text10 = string.Empty;
 				string text3 = string.Empty;

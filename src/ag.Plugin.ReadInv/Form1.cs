@@ -66,7 +66,7 @@ public sealed partial class ItemBrowserForm : Form
     var lv = new ListViewItem();
     if (itemList.Items.Count >= 1)
     {
-      foreach (ListViewItem item in itemList.Items)
+      foreach (ListViewItem item in new System.Collections.ArrayList(itemList.Items))
       {
         lv = item;
         var Debug_Name = string.Empty;
@@ -112,7 +112,7 @@ public sealed partial class ItemBrowserForm : Form
     var lv = new ListViewItem();
     if (itemList.Items.Count >= 1)
     {
-      foreach (ListViewItem item in itemList.Items)
+      foreach (ListViewItem item in new System.Collections.ArrayList(itemList.Items))
       {
         lv = item;
         var Debug_Name = string.Empty;
@@ -143,7 +143,7 @@ public sealed partial class ItemBrowserForm : Form
     var lv = new ListViewItem();
     if (itemList.Items.Count >= 1)
     {
-      foreach (ListViewItem item in itemList.Items)
+      foreach (ListViewItem item in new System.Collections.ArrayList(itemList.Items))
       {
         lv = item;
         var Debug_Name = string.Empty;
@@ -171,7 +171,7 @@ public sealed partial class ItemBrowserForm : Form
     var lv = new ListViewItem();
     if (itemList.Items.Count >= 1)
     {
-      foreach (ListViewItem item in itemList.Items)
+      foreach (ListViewItem item in new System.Collections.ArrayList(itemList.Items))
       {
         lv = item;
         var Debug_Name = string.Empty;
@@ -199,7 +199,7 @@ public sealed partial class ItemBrowserForm : Form
     var lv = new ListViewItem();
     if (itemList.Items.Count >= 1)
     {
-      foreach (ListViewItem item in itemList.Items)
+      foreach (ListViewItem item in new System.Collections.ArrayList(itemList.Items))
       {
         lv = item;
         var Debug_Name = string.Empty;
@@ -228,7 +228,7 @@ public sealed partial class ItemBrowserForm : Form
     var lv = new ListViewItem();
     if (itemList.Items.Count >= 1)
     {
-      foreach (ListViewItem item in itemList.Items)
+      foreach (ListViewItem item in new System.Collections.ArrayList(itemList.Items))
       {
         lv = item;
         var Debug_Name = string.Empty;
@@ -279,7 +279,7 @@ public sealed partial class ItemBrowserForm : Form
   public void KeepChestOnly()
   {
     var lv = new ListViewItem();
-    foreach (ListViewItem item in itemList.Items)
+    foreach (ListViewItem item in new System.Collections.ArrayList(itemList.Items))
     {
       lv = item;
       var Debug_Name = string.Empty;
@@ -298,7 +298,7 @@ public sealed partial class ItemBrowserForm : Form
     var lv = new ListViewItem();
     if (itemList.Items.Count >= 1)
     {
-      foreach (ListViewItem item in itemList.Items)
+      foreach (ListViewItem item in new System.Collections.ArrayList(itemList.Items))
       {
         lv = item;
         var Debug_Name = string.Empty;
@@ -318,7 +318,7 @@ public sealed partial class ItemBrowserForm : Form
     var lv = new ListViewItem();
     if (itemList.Items.Count >= 1)
     {
-      foreach (ListViewItem item in itemList.Items)
+      foreach (ListViewItem item in new System.Collections.ArrayList(itemList.Items))
       {
         lv = item;
         var Debug_Name = string.Empty;
@@ -338,7 +338,7 @@ public sealed partial class ItemBrowserForm : Form
     var lv = new ListViewItem();
     if (itemList.Items.Count >= 1)
     {
-      foreach (ListViewItem item in itemList.Items)
+      foreach (ListViewItem item in new System.Collections.ArrayList(itemList.Items))
       {
         lv = item;
         var Debug_Name = string.Empty;
@@ -358,7 +358,7 @@ public sealed partial class ItemBrowserForm : Form
     var lv = new ListViewItem();
     if (itemList.Items.Count >= 1)
     {
-      foreach (ListViewItem item in itemList.Items)
+      foreach (ListViewItem item in new System.Collections.ArrayList(itemList.Items))
       {
         lv = item;
         var Debug_Name = string.Empty;
@@ -378,7 +378,7 @@ public sealed partial class ItemBrowserForm : Form
     var lv = new ListViewItem();
     if (itemList.Items.Count >= 1)
     {
-      foreach (ListViewItem item in itemList.Items)
+      foreach (ListViewItem item in new System.Collections.ArrayList(itemList.Items))
       {
         lv = item;
         var Debug_Name = string.Empty;
@@ -398,7 +398,7 @@ public sealed partial class ItemBrowserForm : Form
     var lv = new ListViewItem();
     if (itemList.Items.Count >= 1)
     {
-      foreach (ListViewItem item in itemList.Items)
+      foreach (ListViewItem item in new System.Collections.ArrayList(itemList.Items))
       {
         lv = item;
         var Debug_Name = string.Empty;
@@ -418,7 +418,7 @@ public sealed partial class ItemBrowserForm : Form
     var lv = new ListViewItem();
     if (itemList.Items.Count >= 1)
     {
-      foreach (ListViewItem item in itemList.Items)
+      foreach (ListViewItem item in new System.Collections.ArrayList(itemList.Items))
       {
         lv = item;
         var Debug_Name = string.Empty;
@@ -438,7 +438,7 @@ public sealed partial class ItemBrowserForm : Form
     var lv = new ListViewItem();
     if (itemList.Items.Count >= 1)
     {
-      foreach (ListViewItem item in itemList.Items)
+      foreach (ListViewItem item in new System.Collections.ArrayList(itemList.Items))
       {
         lv = item;
         var Debug_Name = string.Empty;
@@ -509,7 +509,7 @@ public sealed partial class ItemBrowserForm : Form
     var lv = new ListViewItem();
     if (itemList.Items.Count >= 1)
     {
-      foreach (ListViewItem item in itemList.Items)
+      foreach (ListViewItem item in new System.Collections.ArrayList(itemList.Items))
       {
         lv = item;
         var DebugName = lv.Text;

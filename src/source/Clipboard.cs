@@ -10,7 +10,7 @@ public sealed partial class ItemBrowserForm : Form
         {
             foreach(ListViewItem item in this.itemList.SelectedItems)
             {
-                ListViewItem.ListViewSubItemCollection subItems = new ListViewItem.ListViewSubItemCollection(item);
+                ListViewItem.ListViewSubItemCollection subItems = item.SubItems;
                 string isbnPart = string.Empty, givenNamePart = string.Empty, yearPart = string.Empty, familyNamePart = string.Empty, numberPart = string.Empty, linkPart = string.Empty;
                 string publisherPart = string.Empty, seriesPart = string.Empty, genrePart = string.Empty, suffixPart = string.Empty, categoryPart = string.Empty;
                 if(subItems[13].Text != StringLookup.cc(-1623442114))
@@ -384,7 +384,7 @@ public sealed partial class ItemBrowserForm : Form
         {
             foreach(ListViewItem item in this.itemList.SelectedItems)
             {
-                ListViewItem.ListViewSubItemCollection subItems = new ListViewItem.ListViewSubItemCollection(item);
+                ListViewItem.ListViewSubItemCollection subItems = item.SubItems;
                 string isbnPart = string.Empty, givenNamePart = string.Empty, yearPart = string.Empty, familyNamePart = string.Empty, numberPart = string.Empty, linkPart = string.Empty;
                 string publisherPart = string.Empty, seriesPart = string.Empty, genrePart = string.Empty, suffixPart = string.Empty, categoryPart = string.Empty;
                 if(subItems[13].Text != StringLookup.cc(-1623442114))

@@ -217,7 +217,7 @@ public sealed partial class ItemBrowserForm : Form
 
     private void FilterItems(String value)
     {
-        foreach(ListViewItem item in itemList.Items)
+        foreach(ListViewItem item in new System.Collections.ArrayList(itemList.Items))
         {
             bool Match = false;
             if(item.Text.ToLower().Contains(value.ToLower()))
@@ -379,7 +379,7 @@ public sealed partial class ItemBrowserForm : Form
         {
             foreach (ListViewItem selRow in itemList.SelectedItems)
             {
-                ListViewItem.ListViewSubItemCollection subitems = new ListViewItem.ListViewSubItemCollection(selRow);
+                ListViewItem.ListViewSubItemCollection subitems = selRow.SubItems;
 
                 string vaWep = string.Empty;
                 string dbWep = string.Empty;
