@@ -360,7 +360,7 @@ internal static class StringLookup
 		case -1623455900: return "Notes";
 		case -1623455977: return "";
 		case -1623455985: return "\"";
-		case -1623455937: return "\",,";
+		case -1623455937: return "\"";
 		case -1623455954: return ",,";
 		case -1623456037: return ",\"";
 		case -1623456048: return "\",";

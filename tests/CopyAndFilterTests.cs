@@ -102,6 +102,22 @@ public class CopyAndFilterTests
     }
 
     [Fact]
+    public void CsvSectionsHaveThreeFieldsOnEveryRow()
+    {
+        using (var form = new ItemBrowserForm())
+        {
+            string csv = form.FormatSection(new System.Collections.Generic.List<string> { "Steel, Breastplate ( Pyr - 3", "Gold, Helm" }, "Armor");
+
+            var rows = Lines(csv);
+            Assert.Equal("Section,\"Item\",\"Notes\"", rows[0]);
+            Assert.Equal("\"Armor\",,", rows[1]);
+            Assert.Contains(",\"Steel, Breastplate ( Pyr - 3\",", rows);
+            Assert.Contains(",\"Gold, Helm\",", rows);
+            Assert.All(rows, row => Assert.Equal(2, Regex.Replace(row, "\"[^\"]*\"", "").Count(c => c == ',')));
+        }
+    }
+
+    [Fact]
     public void CoverageFilterKeepsItemsCoveringTheAreaAndKeepOnlyExactlyIt()
     {
         using (var browser = new Browser())

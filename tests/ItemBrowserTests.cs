@@ -51,6 +51,18 @@ public class ItemBrowserTests
     }
 
     [Fact]
+    public void RightClickOnTheEmptyListOpensTheLoadMenu()
+    {
+        using (var browser = new Browser())
+        {
+            Browser.Raise(browser.List, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 20, 20, 0));
+
+            Assert.True(browser.Get<ContextMenuStrip>("emptyListMenu").Visible);
+            Assert.Equal(System.Drawing.Color.FromArgb(255, 0, 0).ToArgb(), browser.Get<ToolStripTextBox>("FallbackBox").BackColor.ToArgb());
+        }
+    }
+
+    [Fact]
     public void ClickingAColumnHeaderSortsByItThenReverses()
     {
         using (var browser = new Browser())
