@@ -50,8 +50,7 @@ namespace Decal.Adapter
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class FriendlyNameAttribute : Attribute
     {
-        public FriendlyNameAttribute(string name) { Name = name; }
-        public string Name { get; }
+        public FriendlyNameAttribute(string name) { }
     }
 
     public abstract class PluginBase
@@ -138,11 +137,7 @@ namespace Decal.Adapter.Wrappers
         }
     }
 
-    public class LoginEventArgs : EventArgs
-    {
-        public LoginEventArgs(int id) { Id = id; }
-        public int Id { get; }
-    }
+    public class LoginEventArgs : EventArgs { }
 
     public class LogoffEventArgs : EventArgs { }
 
@@ -154,7 +149,7 @@ namespace Decal.Adapter.Wrappers
         public event EventHandler LoginComplete;
         public event EventHandler<LogoffEventArgs> Logoff;
 
-        public void RaiseLogin() { Login?.Invoke(this, new LoginEventArgs(Id)); }
+        public void RaiseLogin() { Login?.Invoke(this, new LoginEventArgs()); }
         public void RaiseLoginComplete() { LoginComplete?.Invoke(this, EventArgs.Empty); }
         public void RaiseLogoff() { Logoff?.Invoke(this, new LogoffEventArgs()); }
     }

@@ -10,15 +10,12 @@ namespace VirindiViewService
 {
     public class ACImage
     {
-        public ACImage(Color color) { Color = color; }
-        public Color Color { get; }
+        public ACImage(Color color) { }
     }
 
     public class HudViewDrawStyle
     {
-        private HudViewDrawStyle(string name) { Name = name; }
-        public string Name { get; }
-        public static HudViewDrawStyle GetThemeByName(string name) { return new HudViewDrawStyle(name); }
+        public static HudViewDrawStyle GetThemeByName(string name) { return new HudViewDrawStyle(); }
     }
 
     public class HudViewControls
