@@ -71,6 +71,7 @@ namespace ReadInv
                 {
                     // Dispose managed resources.
                     CoreManager.Current.RenderFrame -= CoreRenderFrame;
+                    PluginCore.pause = false;
                     if (LogOffTimer != null)
                     {
                         LogOffTimer.Dispose();

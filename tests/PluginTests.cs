@@ -100,6 +100,40 @@ public class PluginTests
     }
 
     [Fact]
+    public void LogoffDuringAPausedExportStopsItAndSavesTheSettings()
+    {
+        using (var run = new PluginRun())
+        {
+            run.Click("Pause");
+            PluginRun.Settings.Reload();
+            int locX = (int)PluginRun.Settings["LocX"] + 1;
+            PluginRun.Settings["LocX"] = locX;
+
+            run.Core.CharacterFilter.RaiseLogoff();
+
+            Assert.Null(PluginCore.inventoryExporter);
+            PluginRun.Settings.Reload();
+            Assert.Equal(locX, PluginRun.Settings["LocX"]);
+        }
+    }
+
+    [Fact]
+    public void AnExportAfterAStoppedPausedOneRunsAndSaves()
+    {
+        using (var run = new PluginRun())
+        {
+            run.Click("Pause");
+            run.Click("Stop");
+            Assert.Contains("Stopped reading inventory.", run.Chat);
+
+            run.Type("/ri");
+            run.RunFrames();
+
+            Assert.True(File.Exists(PluginRun.ExportFile));
+        }
+    }
+
+    [Fact]
     public void LocationAndGuiCommandsSaveTheSettings()
     {
         using (var run = new PluginRun())

@@ -277,7 +277,6 @@ namespace ReadInv
                 }
                 inventoryExporter.Stopped = true;
                 inventoryExporter.Stop();
-                inventoryExporter.Dispose();
             }
 
 
