@@ -146,6 +146,57 @@ public class CopyAndFilterTests
     }
 
     [Fact]
+    public void CtrlFOpensTheQuickFilterAndEnterKeepsTheMatchingItems()
+    {
+        using (var browser = new Browser())
+        {
+            browser.Click("findItem");
+            Browser.Raise(browser.Form, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.F));
+            Assert.True(browser.Get<ContextMenuStrip>("ItemMenu").Visible);
+
+            var entry = browser.Get<ToolStripTextBox>("EntryBox");
+            entry.Text = "legendary spirit";
+            Browser.Raise(entry.TextBox, "OnKeyDown", new KeyEventArgs(Keys.Return));
+
+            Assert.Equal(new[] { "Ebony, Lightning Wand" }, browser.Labels);
+            Assert.Equal("", entry.Text);
+            Assert.False(browser.Get<ContextMenuStrip>("ItemMenu").Visible);
+        }
+    }
+
+    [Fact]
+    public void FilterSelectedCategoryRemovesOnlySelectedRowsOutsideIt()
+    {
+        using (var browser = new Browser())
+        {
+            browser.Click("findItem");
+            browser.Select("Silver, Greaves", "Steel, Tachi");
+            browser.Click("hideItem");
+
+            Assert.Equal(new[] { "Ebony, Lightning Wand", "Oak, Compound Bow", "Silver, Greaves" }, browser.Labels);
+        }
+    }
+
+    [Fact]
+    public void DeselectAllThenRemoveSelectedThenClearList()
+    {
+        using (var browser = new Browser())
+        {
+            browser.Click("findItem");
+            browser.Select("Silver, Greaves", "Steel, Tachi");
+            browser.Click("deleteItem");
+            Assert.Empty(browser.List.SelectedItems);
+
+            browser.Select("Steel, Tachi");
+            browser.Click("unpinItem");
+            Assert.Equal(new[] { "Ebony, Lightning Wand", "Oak, Compound Bow", "Silver, Greaves" }, browser.Labels);
+
+            browser.Click("lockItem");
+            Assert.Empty(browser.Labels);
+        }
+    }
+
+    [Fact]
     public void EveryStringIdTheSourceAsksForHasAString()
     {
         string dir = AppDomain.CurrentDomain.BaseDirectory;

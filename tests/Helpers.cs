@@ -93,10 +93,11 @@ internal sealed class Browser : IDisposable
 {
     public readonly ItemBrowserForm Form;
 
-    public Browser()
+    public Browser(bool resetSettings = true)
     {
         PluginRun.EnsureExport();
-        PluginRun.Settings.Reset();
+        if (resetSettings)
+            PluginRun.Settings.Reset();
         Form = new ItemBrowserForm();
         Form.Show();
         Application.DoEvents();
@@ -134,8 +135,12 @@ internal sealed class Browser : IDisposable
         Application.DoEvents();
     }
 
+    // Mono's ContextMenuStrip(IContainer) leaves the menus out of the form's components, so they are
+    // disposed here; a shown one left to the finalizer at exit fails once X is gone.
     public void Dispose()
     {
+        foreach (FieldInfo field in typeof(ItemBrowserForm).GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => f.FieldType == typeof(ContextMenuStrip)))
+            ((ContextMenuStrip)field.GetValue(Form)).Dispose();
         Form.Dispose();
     }
 }

@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -59,6 +60,30 @@ public class ItemBrowserTests
 
             Assert.True(browser.Get<ContextMenuStrip>("emptyListMenu").Visible);
             Assert.Equal(System.Drawing.Color.FromArgb(255, 0, 0).ToArgb(), browser.Get<ToolStripTextBox>("FallbackBox").BackColor.ToArgb());
+        }
+    }
+
+    [Fact]
+    public void ColoursAndTheHeaderAreSavedOnCloseAndAppliedByTheNextForm()
+    {
+        var colours = new[] { Color.FromArgb(0x12, 0x34, 0x56), Color.FromArgb(0xAB, 0xCD, 0xEF), Color.FromArgb(0x01, 0x80, 0xFE) };
+        var boxes = new[] { "FallbackBox", "PrimaryBox", "colorTextBox" };
+        using (var browser = new Browser())
+        {
+            browser.Click("exitItem");
+            Assert.Equal(ColumnHeaderStyle.None, browser.List.HeaderStyle);
+            for (int i = 0; i < boxes.Length; i++)
+                browser.Get<ToolStripTextBox>(boxes[i]).BackColor = colours[i];
+            browser.Form.Close();
+        }
+        PluginRun.Settings.Reload();
+
+        using (var next = new Browser(resetSettings: false))
+        {
+            Assert.Equal(ColumnHeaderStyle.None, next.List.HeaderStyle);
+            Assert.False(next.Get<ToolStripMenuItem>("exitItem").Checked);
+            for (int i = 0; i < boxes.Length; i++)
+                Assert.Equal(colours[i].ToArgb(), next.Get<ToolStripTextBox>(boxes[i]).BackColor.ToArgb());
         }
     }
 
