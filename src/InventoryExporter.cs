@@ -694,7 +694,7 @@ namespace ReadInv
                 {
                     if (totalRating != string.Empty)
                         totalRating = totalRating + "; ";
-                    totalRating = totalRating + "Crushing " + damResistRating; 
+                    totalRating = totalRating + "Damage Resist " + damResistRating; 
                 }
                 if (critRating > 0)
                 {
@@ -706,31 +706,31 @@ namespace ReadInv
                 {
                     if (totalRating != string.Empty)
                         totalRating = totalRating + "; ";
-                    totalRating = totalRating + "Slicing " + critDamRating; 
+                    totalRating = totalRating + "Crit Damage " + critDamRating; 
                 }
                 if (critResistRating > 0)
                 {
                     if (totalRating != string.Empty)
                         totalRating = totalRating + "; ";
-                    totalRating = totalRating + "Piercing " + critResistRating;
+                    totalRating = totalRating + "Crit Resist " + critResistRating;
                 }
                 if (critDamResistRating > 0)
                 {
                     if (totalRating != string.Empty)
                         totalRating = totalRating + "; ";
-                    totalRating = totalRating + "Critical Damage " + critDamResistRating;
+                    totalRating = totalRating + "Crit Damage Resist " + critDamResistRating;
                 }
                 if (healInfo > 0)
                 {
                     if (totalRating != string.Empty)
                         totalRating = totalRating + "; ";
-                    totalRating = totalRating + "Critical Resist " + healInfo; 
+                    totalRating = totalRating + "Heal Boost " + healInfo; 
                 }
                 if (vitalityRating > 0)
                 {
                     if (totalRating != string.Empty)
                         totalRating = totalRating + "; ";
-                    totalRating = totalRating + "Heal Boost " + vitalityRating;
+                    totalRating = totalRating + "Vitality " + vitalityRating;
                 }
                 var elementalVsMonstersRating = (int)Math.Round(((wo.Values(DoubleValueKey.ElementalDamageVersusMonsters, 0.0) - 1) * 100));
                 var elementalDamageBonus = wo.Values(LongValueKey.ElementalDmgBonus, 0);

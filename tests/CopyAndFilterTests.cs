@@ -32,8 +32,8 @@ public class CopyAndFilterTests
 
             var lines = Lines(Clipboard.GetText());
             Assert.Equal(2, lines.Length);
-            Assert.Equal("Copper, Gauntlets, Leather, Adept's, Legendary Willpower, 32768, AL 540, Value 7600, (Slicing 2)", lines[0]);
-            Assert.Equal("Steel, Breastplate, Work 8, 3, Full Plate, Defender's, Legendary Strength, Epic Impenetrability, 1024, Req Melee Defense Minimum to Use: 300, AL 612, Value 12500, (Crushing 3; Crit 1)", lines[1]);
+            Assert.Equal("Copper, Gauntlets, Leather, Adept's, Legendary Willpower, 32768, AL 540, Value 7600, (Crit Damage 2)", lines[0]);
+            Assert.Equal("Steel, Breastplate, Work 8, 3, Full Plate, Defender's, Legendary Strength, Epic Impenetrability, 1024, Req Melee Defense Minimum to Use: 300, AL 612, Value 12500, (Damage Resist 3; Crit 1)", lines[1]);
             Assert.Empty(browser.List.SelectedItems);
         }
     }
@@ -51,7 +51,7 @@ public class CopyAndFilterTests
             Assert.Contains("[color=\"#FF0000\"][b]Adept's[/b][/color]", lines[0]);
             Assert.Contains(", [color=\"#FF0000\"][b]Defender's[/b][/color]", lines[1]);
             Assert.Contains(", [color=\"#3366CC\"][b]Legendary Strength[/b][/color], [color=\"#3366CC\"][b]Epic Impenetrability[/b][/color]", lines[1]);
-            Assert.EndsWith(", Value 12500, [color=\"#008000\"][b]Crushing 3; Crit 1[/b][/color] (Aerfalle)", lines[1]);
+            Assert.EndsWith(", Value 12500, [color=\"#008000\"][b]Damage Resist 3; Crit 1[/b][/color] (Aerfalle)", lines[1]);
         }
     }
 
@@ -97,7 +97,7 @@ public class CopyAndFilterTests
             var lines = Lines(Clipboard.GetText());
             Assert.Equal(2, lines.Length);
             Assert.StartsWith("Steel, Breastplate (8 (3 (None (Full Plate", lines[1]);
-            Assert.EndsWith("[item] 12500 (Crushing 3; Crit 1 Set)", lines[1]);
+            Assert.EndsWith("[item] 12500 (Damage Resist 3; Crit 1 Set)", lines[1]);
         }
     }
 

@@ -38,13 +38,26 @@ public class PluginTests
             Assert.Equal("Defender's", plate.GetAttribute("spells"));
             Assert.Equal("Legendary Strength, Epic Impenetrability", plate.GetAttribute("type"));
             Assert.Equal("64", plate.GetAttribute("value"));
-            Assert.Equal("Crushing 3; Crit 1", plate.GetAttribute("totalRating"));
+            Assert.Equal("Damage Resist 3; Crit 1", plate.GetAttribute("totalRating"));
             Assert.Equal("Melee Defense Minimum to Use: 300", plate.GetAttribute("aetheriaLevel"));
             Assert.Equal("1024", plate.GetAttribute("coverage"));
             XmlElement tachi = Loot(doc, "Tachi");
             Assert.Equal("36 + 60", tachi.GetAttribute("iconString"));
             Assert.Equal("Finesse Weapons Minimum to Use: 420", tachi.GetAttribute("aetheriaLevel"));
             Assert.Equal("Alduressa", Loot(doc, "Aetheria Scroll (Heart of the Forge (3))").GetAttribute("type"));
+        }
+    }
+
+    [Fact]
+    public void LoginCompleteExportsWhenThePlugInStartedAfterTheLogin()
+    {
+        using (var run = new PluginRun(login: false))
+        {
+            run.Core.CharacterFilter.RaiseLoginComplete();
+            run.RunFrames();
+
+            Assert.Contains("Starting inventory export", run.Chat);
+            Assert.True(File.Exists(PluginRun.ExportFile));
         }
     }
 

@@ -63,7 +63,7 @@ namespace ReadInv
         }
         private void CoreManager_Startup()
         {
-            inventoryExporter = new InventoryExporter();
+            inventoryExporter = null;
             Core.CharacterFilter.Login += new EventHandler<LoginEventArgs>(CharacterFilter_Login);
             Core.CharacterFilter.LoginComplete += new EventHandler(CharacterFilter_LoginComplete);
             Core.CharacterFilter.Logoff += new EventHandler<LogoffEventArgs>(CharacterFilter_Logoff);
