@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Xml;
 
@@ -746,12 +747,12 @@ namespace ReadInv
                 if (wo.ObjectClass == ObjectClass.MissileWeapon)
                 {
                     double damageBonus = wo.Values(DoubleValueKey.DamageBonus, 0);
-                    missileInfo = damageBonus.ToString();
+                    missileInfo = damageBonus.ToString(CultureInfo.InvariantCulture);
                 }
                 else
                 {
                     double attackBonus = wo.Values(DoubleValueKey.AttackBonus);
-                    missileInfo = attackBonus.ToString();
+                    missileInfo = attackBonus.ToString(CultureInfo.InvariantCulture);
                 }
                 string skillReqOnItem = string.Empty;
                 //Skill Req
@@ -817,7 +818,7 @@ namespace ReadInv
                 }
                 AppendLootItem(itemDoc, itemsNode, wo.Id,
                     name, tinkers, rating, attributes, items, wo.Values(LongValueKey.Material), wo.Values(DoubleValueKey.SalvageWorkmanship), wo.Values(LongValueKey.Value), wo.Values(LongValueKey.ArmorLevel).ToString(), armorType, missileInfo,
-                    wo.Values(DoubleValueKey.MeleeDefenseBonus).ToString(), wo.Values(DoubleValueKey.MagicDBonus).ToString(), wo.Values(DoubleValueKey.MissileDBonus).ToString(), totalRating,
+                    wo.Values(DoubleValueKey.MeleeDefenseBonus).ToString(CultureInfo.InvariantCulture), wo.Values(DoubleValueKey.MagicDBonus).ToString(CultureInfo.InvariantCulture), wo.Values(DoubleValueKey.MissileDBonus).ToString(CultureInfo.InvariantCulture), totalRating,
                     wo.ObjectClass.ToString(), skillReqOnItem.ToString(), lore, celestialHandwrittingInfo, elementalResistance, coverage);
             }
         }

@@ -7,6 +7,7 @@ using System.Windows.Forms.VisualStyles;
 using System.ComponentModel;
 using System.Security.Permissions;
 using System.Collections.Generic;
+using System.Globalization;
 
 public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 {
@@ -458,7 +459,7 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 						listViewItem.SubItems.Add(xmlElement.GetAttribute(StringLookup.cc(-1623446242)));
 						listViewItem.SubItems.Add(xmlElement.GetAttribute(StringLookup.cc(-1623441982)));
 						double meleeDefenseMod = 0.0;
-						double.TryParse(xmlElement.GetAttribute(StringLookup.cc(-1623442022)), out meleeDefenseMod);
+						double.TryParse(xmlElement.GetAttribute(StringLookup.cc(-1623442022)), NumberStyles.Float, CultureInfo.InvariantCulture, out meleeDefenseMod);
 						if (meleeDefenseMod != 0.0)
 						{
 							listViewItem.SubItems.Add(Math.Round((meleeDefenseMod - 1.0) * 100.0) + "%");
@@ -468,7 +469,7 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 							listViewItem.SubItems.Add(string.Empty);
 						}
 						double magicDefenseMod = 0.0;
-						double.TryParse(xmlElement.GetAttribute(StringLookup.cc(-1623442043)), out magicDefenseMod);
+						double.TryParse(xmlElement.GetAttribute(StringLookup.cc(-1623442043)), NumberStyles.Float, CultureInfo.InvariantCulture, out magicDefenseMod);
 						if (magicDefenseMod != 0.0)
 						{
 							listViewItem.SubItems.Add(Math.Round((magicDefenseMod - 1.0) * 100.0) + "%");
@@ -485,7 +486,7 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 						listViewItem.SubItems.Add(result.ToString());
 						listViewItem.SubItems.Add(xmlElement.GetAttribute(StringLookup.cc(-1623446299)));
 						double perUseRate = 0.0;
-						double.TryParse(xmlElement.GetAttribute(StringLookup.cc(-1623442001)), out perUseRate);
+						double.TryParse(xmlElement.GetAttribute(StringLookup.cc(-1623442001)), NumberStyles.Float, CultureInfo.InvariantCulture, out perUseRate);
 						if (perUseRate != 0.0)
 						{
 							listViewItem.SubItems.Add(Math.Round((perUseRate - 1.0) * 100.0, 1) + "%");
@@ -495,7 +496,7 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 							listViewItem.SubItems.Add(string.Empty);
 						}
 						double perUseBonus = 0.0;
-						double.TryParse(xmlElement.GetAttribute(StringLookup.cc(-1623442092)), out perUseBonus);
+						double.TryParse(xmlElement.GetAttribute(StringLookup.cc(-1623442092)), NumberStyles.Float, CultureInfo.InvariantCulture, out perUseBonus);
 						if (perUseBonus != 0.0)
 						{
 							listViewItem.SubItems.Add(Math.Round((perUseBonus - 1.0) * 100.0, 1) + "%");
@@ -594,7 +595,7 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 						listViewItem.SubItems.Add(xmlElement.GetAttribute(StringLookup.cc(-1623446242)));
 						listViewItem.SubItems.Add(xmlElement.GetAttribute(StringLookup.cc(-1623441982)));
 						double meleeDefenseMod = 0.0;
-						double.TryParse(xmlElement.GetAttribute(StringLookup.cc(-1623442022)), out meleeDefenseMod);
+						double.TryParse(xmlElement.GetAttribute(StringLookup.cc(-1623442022)), NumberStyles.Float, CultureInfo.InvariantCulture, out meleeDefenseMod);
 						if (meleeDefenseMod != 0.0)
 						{
 							listViewItem.SubItems.Add(Math.Round((meleeDefenseMod - 1.0) * 100.0) + "%");
@@ -604,7 +605,7 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 							listViewItem.SubItems.Add(string.Empty);
 						}
 						double magicDefenseMod = 0.0;
-						double.TryParse(xmlElement.GetAttribute(StringLookup.cc(-1623442043)), out magicDefenseMod);
+						double.TryParse(xmlElement.GetAttribute(StringLookup.cc(-1623442043)), NumberStyles.Float, CultureInfo.InvariantCulture, out magicDefenseMod);
 						if (magicDefenseMod != 0.0)
 						{
 							listViewItem.SubItems.Add(Math.Round((magicDefenseMod - 1.0) * 100.0) + "%");
@@ -621,7 +622,7 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 						listViewItem.SubItems.Add(result.ToString());
 						listViewItem.SubItems.Add(xmlElement.GetAttribute(StringLookup.cc(-1623446299)));
 						double perUseRate = 0.0;
-						double.TryParse(xmlElement.GetAttribute(StringLookup.cc(-1623442001)), out perUseRate);
+						double.TryParse(xmlElement.GetAttribute(StringLookup.cc(-1623442001)), NumberStyles.Float, CultureInfo.InvariantCulture, out perUseRate);
 						if (perUseRate != 0.0)
 						{
 							listViewItem.SubItems.Add(Math.Round((perUseRate - 1.0) * 100.0, 1) + "%");
@@ -631,7 +632,7 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 							listViewItem.SubItems.Add(string.Empty);
 						}
 						double perUseBonus = 0.0;
-						double.TryParse(xmlElement.GetAttribute(StringLookup.cc(-1623442092)), out perUseBonus);
+						double.TryParse(xmlElement.GetAttribute(StringLookup.cc(-1623442092)), NumberStyles.Float, CultureInfo.InvariantCulture, out perUseBonus);
 						if (perUseBonus != 0.0)
 						{
 							listViewItem.SubItems.Add(Math.Round((perUseBonus - 1.0) * 100.0, 1) + "%");

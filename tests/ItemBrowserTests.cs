@@ -1,6 +1,12 @@
+using System;
 using System.Drawing;
+using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
+using System.Xml;
 using Xunit;
 
 public class ItemBrowserTests
@@ -48,6 +54,74 @@ public class ItemBrowserTests
             browser.Click(menuItem);
 
             Assert.Equal(expected.Split('|'), browser.Labels);
+        }
+    }
+
+    [Fact]
+    public void WandLoadsPassOverItemsWithoutAnObjectClass()
+    {
+        string other = Path.Combine(PluginRun.ExportDir, "Other.xml");
+        using (var browser = new Browser())
+        {
+            File.WriteAllText(other, "<Loots><Loot name=\"Old Wand\" icon=\"2\" type=\"Legendary Spirit Thirst\" spells=\"None\" value=\"0\" workmanship=\"0\" /></Loots>");
+            try
+            {
+                browser.Click("spellCheckItem");
+                browser.Click("wordCountItem");
+
+                Assert.Equal(new[] { "Ebony, Lightning Wand" }, browser.Labels);
+            }
+            finally
+            {
+                File.Delete(other);
+            }
+        }
+    }
+
+    [Fact]
+    public void ReloadReplacesTheRowsAndTheirObjectClasses()
+    {
+        using (var browser = new Browser())
+        {
+            MethodInfo reload = typeof(ItemBrowserForm).GetMethod("HandleReloadFilledClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            browser.Click("findItem");
+            reload.Invoke(browser.Form, new object[] { null, EventArgs.Empty });
+            reload.Invoke(browser.Form, new object[] { null, EventArgs.Empty });
+
+            Assert.Equal(new[] { "Ebony, Lightning Wand", "Oak, Compound Bow", "Silver, Greaves", "Steel, Tachi" }, browser.Labels);
+            Assert.Equal(4, browser.Get<System.Collections.IDictionary>("itemPaths").Count);
+        }
+    }
+
+    [Fact]
+    public void PercentagesAreWrittenAndReadWithADotUnderACommaLocale()
+    {
+        CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+        File.Delete(PluginRun.ExportFile);
+        Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            using (var browser = new Browser())
+            {
+                var doc = new XmlDocument();
+                doc.Load(PluginRun.ExportFile);
+                Assert.Equal("1.1", ((XmlElement)doc.SelectSingleNode("/Loots/Loot[@name='Lightning Wand']")).GetAttribute("damageVsMonstersBonus"));
+
+                browser.Get<RichTextBox>("contentBox").Text = "wand";
+                Browser.Raise(browser.Get<RichTextBox>("contentBox"), "OnKeyDown", new KeyEventArgs(Keys.Return));
+                Assert.Equal("10%", browser.Row("Ebony, Lightning Wand").SubItems[3].Text);
+                foreach (string menuItem in new[] { "spellCheckItem", "wordCountItem" })
+                {
+                    browser.Click("lockItem");
+                    browser.Click(menuItem);
+                    Assert.Equal("15%", browser.Row("Ebony, Lightning Wand").SubItems[4].Text);
+                }
+            }
+        }
+        finally
+        {
+            Thread.CurrentThread.CurrentCulture = culture;
+            File.Delete(PluginRun.ExportFile);
         }
     }
 

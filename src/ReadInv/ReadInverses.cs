@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -39,14 +40,14 @@ public sealed partial class ItemBrowserForm : Form
                         new_item.SubItems.Add(el.GetAttribute(StringLookup.cc(-1623441982)));
 
                         var first_percent = 0d;
-                        double.TryParse(el.GetAttribute(StringLookup.cc(-1623442022)), out first_percent);
+                        double.TryParse(el.GetAttribute(StringLookup.cc(-1623442022)), NumberStyles.Float, CultureInfo.InvariantCulture, out first_percent);
                         if (first_percent != 0)
                             new_item.SubItems.Add(Math.Round(((first_percent - 1) * 100)) + StringLookup.cc(-1623442035));
                         else
                             new_item.SubItems.Add(string.Empty);
 
                         var second_percent = 0d;
-                        double.TryParse(el.GetAttribute(StringLookup.cc(-1623442043)), out second_percent);
+                        double.TryParse(el.GetAttribute(StringLookup.cc(-1623442043)), NumberStyles.Float, CultureInfo.InvariantCulture, out second_percent);
                         if (second_percent != 0)
                             new_item.SubItems.Add(Math.Round(((second_percent - 1) * 100)) + StringLookup.cc(-1623442035));
                         else
@@ -61,14 +62,14 @@ public sealed partial class ItemBrowserForm : Form
                         new_item.SubItems.Add(el.GetAttribute(StringLookup.cc(-1623446299)));
 
                         var cast_delay = 0d;
-                        double.TryParse(el.GetAttribute(StringLookup.cc(-1623442001)), out cast_delay);
+                        double.TryParse(el.GetAttribute(StringLookup.cc(-1623442001)), NumberStyles.Float, CultureInfo.InvariantCulture, out cast_delay);
                         if (cast_delay != 0)
                             new_item.SubItems.Add(Math.Round(((cast_delay - 1) * 100), 1) + StringLookup.cc(-1623442035));
                         else
                             new_item.SubItems.Add(string.Empty);
 
                         var recharge_time = 0d;
-                        double.TryParse(el.GetAttribute(StringLookup.cc(-1623442092)), out recharge_time);
+                        double.TryParse(el.GetAttribute(StringLookup.cc(-1623442092)), NumberStyles.Float, CultureInfo.InvariantCulture, out recharge_time);
                         if (recharge_time != 0)
                             new_item.SubItems.Add(Math.Round(((recharge_time - 1) * 100), 1) + StringLookup.cc(-1623442035));
                         else
@@ -128,14 +129,14 @@ public sealed partial class ItemBrowserForm : Form
                         new_item.SubItems.Add(el.GetAttribute(StringLookup.cc(-1623441982)));
 
                         var first_percent = 0d;
-                        double.TryParse(el.GetAttribute(StringLookup.cc(-1623442022)), out first_percent);
+                        double.TryParse(el.GetAttribute(StringLookup.cc(-1623442022)), NumberStyles.Float, CultureInfo.InvariantCulture, out first_percent);
                         if (first_percent != 0)
                             new_item.SubItems.Add(Math.Round(((first_percent - 1) * 100)) + StringLookup.cc(-1623442035));
                         else
                             new_item.SubItems.Add(string.Empty);
 
                         var second_percent = 0d;
-                        double.TryParse(el.GetAttribute(StringLookup.cc(-1623442043)), out second_percent);
+                        double.TryParse(el.GetAttribute(StringLookup.cc(-1623442043)), NumberStyles.Float, CultureInfo.InvariantCulture, out second_percent);
                         if (second_percent != 0)
                             new_item.SubItems.Add(Math.Round(((second_percent - 1) * 100)) + StringLookup.cc(-1623442035));
                         else
@@ -150,14 +151,14 @@ public sealed partial class ItemBrowserForm : Form
                         new_item.SubItems.Add(el.GetAttribute(StringLookup.cc(-1623446299)));
 
                         var cast_delay = 0d;
-                        double.TryParse(el.GetAttribute(StringLookup.cc(-1623442001)), out cast_delay);
+                        double.TryParse(el.GetAttribute(StringLookup.cc(-1623442001)), NumberStyles.Float, CultureInfo.InvariantCulture, out cast_delay);
                         if (cast_delay != 0)
                             new_item.SubItems.Add(Math.Round(((cast_delay - 1) * 100), 1) + StringLookup.cc(-1623442035));
                         else
                             new_item.SubItems.Add(string.Empty);
 
                         var recharge_time = 0d;
-                        double.TryParse(el.GetAttribute(StringLookup.cc(-1623442092)), out recharge_time);
+                        double.TryParse(el.GetAttribute(StringLookup.cc(-1623442092)), NumberStyles.Float, CultureInfo.InvariantCulture, out recharge_time);
                         if (recharge_time != 0)
                             new_item.SubItems.Add(Math.Round(((recharge_time - 1) * 100), 1) + StringLookup.cc(-1623442035));
                         else
@@ -202,16 +203,22 @@ public sealed partial class ItemBrowserForm : Form
 
     private void HandleReloadFilledClick(object sender, EventArgs e)
     {
+        itemList.Items.Clear();
+        itemPaths.Clear();
         PopulateFilledRecords();
     }
 
     private void HandleRefreshAllClick(object sender, EventArgs e)
     {
+        itemList.Items.Clear();
+        itemPaths.Clear();
         LoadUntaggedItems();
     }
 
     private void HandleReloadEmptyClick(object sender, EventArgs e)
     {
+        itemList.Items.Clear();
+        itemPaths.Clear();
         PopulateEmptyRecords();
     }
 
@@ -245,14 +252,14 @@ public sealed partial class ItemBrowserForm : Form
                     new_item.SubItems.Add(el.GetAttribute(StringLookup.cc(-1623441982)));
 
                     var first_percent = 0d;
-                    double.TryParse(el.GetAttribute(StringLookup.cc(-1623442022)), out first_percent);
+                    double.TryParse(el.GetAttribute(StringLookup.cc(-1623442022)), NumberStyles.Float, CultureInfo.InvariantCulture, out first_percent);
                     if (first_percent != 0)
                         new_item.SubItems.Add(Math.Round(((first_percent - 1) * 100)) + StringLookup.cc(-1623442035));
                     else
                         new_item.SubItems.Add(string.Empty);
 
                     var second_percent = 0d;
-                    double.TryParse(el.GetAttribute(StringLookup.cc(-1623442043)), out second_percent);
+                    double.TryParse(el.GetAttribute(StringLookup.cc(-1623442043)), NumberStyles.Float, CultureInfo.InvariantCulture, out second_percent);
                     if (second_percent != 0)
                         new_item.SubItems.Add(Math.Round(((second_percent - 1) * 100)) + StringLookup.cc(-1623442035));
                     else
@@ -267,14 +274,14 @@ public sealed partial class ItemBrowserForm : Form
                     new_item.SubItems.Add(el.GetAttribute(StringLookup.cc(-1623446299)));
 
                     var cast_delay = 0d;
-                    double.TryParse(el.GetAttribute(StringLookup.cc(-1623442001)), out cast_delay);
+                    double.TryParse(el.GetAttribute(StringLookup.cc(-1623442001)), NumberStyles.Float, CultureInfo.InvariantCulture, out cast_delay);
                     if (cast_delay != 0)
                         new_item.SubItems.Add(Math.Round(((cast_delay - 1) * 100), 1) + StringLookup.cc(-1623442035));
                     else
                         new_item.SubItems.Add(string.Empty);
 
                     var recharge_time = 0d;
-                    double.TryParse(el.GetAttribute(StringLookup.cc(-1623442092)), out recharge_time);
+                    double.TryParse(el.GetAttribute(StringLookup.cc(-1623442092)), NumberStyles.Float, CultureInfo.InvariantCulture, out recharge_time);
                     if (recharge_time != 0)
                         new_item.SubItems.Add(Math.Round(((recharge_time - 1) * 100), 1) + StringLookup.cc(-1623442035));
                     else
@@ -331,14 +338,14 @@ public sealed partial class ItemBrowserForm : Form
                     new_item.SubItems.Add(el.GetAttribute(StringLookup.cc(-1623441982)));
 
                     var first_percent = 0d;
-                    double.TryParse(el.GetAttribute(StringLookup.cc(-1623442022)), out first_percent);
+                    double.TryParse(el.GetAttribute(StringLookup.cc(-1623442022)), NumberStyles.Float, CultureInfo.InvariantCulture, out first_percent);
                     if (first_percent != 0)
                         new_item.SubItems.Add(Math.Round(((first_percent - 1) * 100)) + StringLookup.cc(-1623442035));
                     else
                         new_item.SubItems.Add(string.Empty);
 
                     var second_percent = 0d;
-                    double.TryParse(el.GetAttribute(StringLookup.cc(-1623442043)), out second_percent);
+                    double.TryParse(el.GetAttribute(StringLookup.cc(-1623442043)), NumberStyles.Float, CultureInfo.InvariantCulture, out second_percent);
                     if (second_percent != 0)
                         new_item.SubItems.Add(Math.Round(((second_percent - 1) * 100)) + StringLookup.cc(-1623442035));
                     else
@@ -353,14 +360,14 @@ public sealed partial class ItemBrowserForm : Form
                     new_item.SubItems.Add(el.GetAttribute(StringLookup.cc(-1623446299)));
 
                     var cast_delay = 0d;
-                    double.TryParse(el.GetAttribute(StringLookup.cc(-1623442001)), out cast_delay);
+                    double.TryParse(el.GetAttribute(StringLookup.cc(-1623442001)), NumberStyles.Float, CultureInfo.InvariantCulture, out cast_delay);
                     if (cast_delay != 0)
                         new_item.SubItems.Add(Math.Round(((cast_delay - 1) * 100), 1) + StringLookup.cc(-1623442035));
                     else
                         new_item.SubItems.Add(string.Empty);
 
                     var recharge_time = 0d;
-                    double.TryParse(el.GetAttribute(StringLookup.cc(-1623442092)), out recharge_time);
+                    double.TryParse(el.GetAttribute(StringLookup.cc(-1623442092)), NumberStyles.Float, CultureInfo.InvariantCulture, out recharge_time);
                     if (recharge_time != 0)
                         new_item.SubItems.Add(Math.Round(((recharge_time - 1) * 100), 1) + StringLookup.cc(-1623442035));
                     else
@@ -401,7 +408,7 @@ public sealed partial class ItemBrowserForm : Form
                 {
                     if (!el.GetAttribute(StringLookup.cc(-1623446236)).ToLower().Contains(StringLookup.cc(-1623457220)))
                         continue;
-                    if ((ObjectClass)Enum.Parse(typeof(ObjectClass), el.GetAttribute(StringLookup.cc(-1623442160))) == ObjectClass.WandStaffOrb)
+                    if (el.GetAttribute(StringLookup.cc(-1623442160)) != string.Empty && (ObjectClass)Enum.Parse(typeof(ObjectClass), el.GetAttribute(StringLookup.cc(-1623442160))) == ObjectClass.WandStaffOrb)
                     {
                         var spell_class_name = string.Empty;
                         if (GetLabelForCode(Convert.ToInt32(el.GetAttribute(StringLookup.cc(-1623446313)))) != string.Empty)
@@ -418,14 +425,14 @@ public sealed partial class ItemBrowserForm : Form
                         new_item.SubItems.Add(el.GetAttribute(StringLookup.cc(-1623441982)));
 
                         var first_percent = 0d;
-                        double.TryParse(el.GetAttribute(StringLookup.cc(-1623442022)), out first_percent);
+                        double.TryParse(el.GetAttribute(StringLookup.cc(-1623442022)), NumberStyles.Float, CultureInfo.InvariantCulture, out first_percent);
                         if (first_percent != 0)
                             new_item.SubItems.Add(Math.Round(((first_percent - 1) * 100)) + StringLookup.cc(-1623442035));
                         else
                             new_item.SubItems.Add(string.Empty);
 
                         var second_percent = 0d;
-                        double.TryParse(el.GetAttribute(StringLookup.cc(-1623442043)), out second_percent);
+                        double.TryParse(el.GetAttribute(StringLookup.cc(-1623442043)), NumberStyles.Float, CultureInfo.InvariantCulture, out second_percent);
                         if (second_percent != 0)
                             new_item.SubItems.Add(Math.Round(((second_percent - 1) * 100)) + StringLookup.cc(-1623442035));
                         else
@@ -440,14 +447,14 @@ public sealed partial class ItemBrowserForm : Form
                         new_item.SubItems.Add(el.GetAttribute(StringLookup.cc(-1623446299)));
 
                         var cast_delay = 0d;
-                        double.TryParse(el.GetAttribute(StringLookup.cc(-1623442001)), out cast_delay);
+                        double.TryParse(el.GetAttribute(StringLookup.cc(-1623442001)), NumberStyles.Float, CultureInfo.InvariantCulture, out cast_delay);
                         if (cast_delay != 0)
                             new_item.SubItems.Add(Math.Round(((cast_delay - 1) * 100), 1) + StringLookup.cc(-1623442035));
                         else
                             new_item.SubItems.Add(string.Empty);
 
                         var recharge_time = 0d;
-                        double.TryParse(el.GetAttribute(StringLookup.cc(-1623442092)), out recharge_time);
+                        double.TryParse(el.GetAttribute(StringLookup.cc(-1623442092)), NumberStyles.Float, CultureInfo.InvariantCulture, out recharge_time);
                         if (recharge_time != 0)
                             new_item.SubItems.Add(Math.Round(((recharge_time - 1) * 100), 1) + StringLookup.cc(-1623442035));
                         else

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -291,7 +292,7 @@ public sealed partial class ItemBrowserForm : Form
                         myitem.SubItems.Add(xNode.GetAttribute("elementalDamageVsMonstersBonus"));
 
                         double tmpNumW = 0;
-                        double.TryParse(xNode.GetAttribute("damageVsMonstersBonus"), out tmpNumW);
+                        double.TryParse(xNode.GetAttribute("damageVsMonstersBonus"), NumberStyles.Float, CultureInfo.InvariantCulture, out tmpNumW);
                         if (tmpNumW != 0)
                         {
                             myitem.SubItems.Add(Math.Round((tmpNumW - 1) * 100) + "%");
@@ -302,7 +303,7 @@ public sealed partial class ItemBrowserForm : Form
                         }
 
                         double tmpNumP = 0;
-                        double.TryParse(xNode.GetAttribute("damageResistRatingBonus"), out tmpNumP);
+                        double.TryParse(xNode.GetAttribute("damageResistRatingBonus"), NumberStyles.Float, CultureInfo.InvariantCulture, out tmpNumP);
                         if(tmpNumP != 0)
                         {
                             myitem.SubItems.Add(Math.Round((tmpNumP - 1) *100) + "%");
@@ -321,7 +322,7 @@ public sealed partial class ItemBrowserForm : Form
                         myitem.SubItems.Add(xNode.GetAttribute("burden"));
 
                         double tmpNumD = 0;
-                        double.TryParse(xNode.GetAttribute("critResistRatingBonus"), out tmpNumD);
+                        double.TryParse(xNode.GetAttribute("critResistRatingBonus"), NumberStyles.Float, CultureInfo.InvariantCulture, out tmpNumD);
                         if (tmpNumD != 0)
                         {
                             myitem.SubItems.Add(Math.Round((tmpNumD - 1) * 100, 1) + "%");
@@ -331,7 +332,7 @@ public sealed partial class ItemBrowserForm : Form
                             myitem.SubItems.Add(string.Empty);
                         }
                         double tmpNumA = 0;
-                        double.TryParse(xNode.GetAttribute("manaConversionBonus"), out tmpNumA);
+                        double.TryParse(xNode.GetAttribute("manaConversionBonus"), NumberStyles.Float, CultureInfo.InvariantCulture, out tmpNumA);
                         if (tmpNumA != 0)
                         {
                             myitem.SubItems.Add(Math.Round((tmpNumA - 1) * 100, 1) + "%");

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -25,7 +26,7 @@ public sealed partial class ItemBrowserForm : Form
                     }
 
                     string text;
-                    if ((ItemBrowserForm.ObjectClass)Enum.Parse(typeof(ItemBrowserForm.ObjectClass), node.GetAttribute("objectClass")) == ItemBrowserForm.ObjectClass.WandStaffOrb)
+                    if (node.GetAttribute("objectClass") != string.Empty && (ItemBrowserForm.ObjectClass)Enum.Parse(typeof(ItemBrowserForm.ObjectClass), node.GetAttribute("objectClass")) == ItemBrowserForm.ObjectClass.WandStaffOrb)
                     {
                         if (this.GetLabelForCode(Convert.ToInt32(node.GetAttribute("value"))) != string.Empty)
                         {
@@ -52,7 +53,7 @@ public sealed partial class ItemBrowserForm : Form
                         listViewItem.SubItems.Add(node.GetAttribute("iconString"));
                         listViewItem.SubItems.Add(node.GetAttribute("elementalDamageVsMonstersBonus"));
                         double num8 = 0.0;
-                        double.TryParse(node.GetAttribute("damageVsMonstersBonus"), out num8);
+                        double.TryParse(node.GetAttribute("damageVsMonstersBonus"), NumberStyles.Float, CultureInfo.InvariantCulture, out num8);
                         if (num8 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num8 - 1.0) * 100.0) + "%");
@@ -64,7 +65,7 @@ public sealed partial class ItemBrowserForm : Form
                         }
 
                         double num9 = 0.0;
-                        double.TryParse(node.GetAttribute("damageResistRatingBonus"), out num9);
+                        double.TryParse(node.GetAttribute("damageResistRatingBonus"), NumberStyles.Float, CultureInfo.InvariantCulture, out num9);
                         if (num9 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num9 - 1.0) * 100.0) + "%");
@@ -83,7 +84,7 @@ public sealed partial class ItemBrowserForm : Form
                         listViewItem.SubItems.Add(num2.ToString());
                         listViewItem.SubItems.Add(node.GetAttribute("burden"));
                         double num10 = 0.0;
-                        double.TryParse(node.GetAttribute("critResistRatingBonus"), out num10);
+                        double.TryParse(node.GetAttribute("critResistRatingBonus"), NumberStyles.Float, CultureInfo.InvariantCulture, out num10);
                         if (num10 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num10 - 1.0) * 100.0, 1) + "%");
@@ -95,7 +96,7 @@ public sealed partial class ItemBrowserForm : Form
                         }
 
                         double num11 = 0.0;
-                        double.TryParse(node.GetAttribute("manaConversionBonus"), out num11);
+                        double.TryParse(node.GetAttribute("manaConversionBonus"), NumberStyles.Float, CultureInfo.InvariantCulture, out num11);
                         if (num11 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num11 - 1.0) * 100.0, 1) + "%");
@@ -203,7 +204,7 @@ public sealed partial class ItemBrowserForm : Form
                         listViewItem.SubItems.Add(node.GetAttribute("iconString"));
                         listViewItem.SubItems.Add(node.GetAttribute("elementalDamageVsMonstersBonus"));
                         double num8 = 0.0;
-                        double.TryParse(node.GetAttribute("damageVsMonstersBonus"), out num8);
+                        double.TryParse(node.GetAttribute("damageVsMonstersBonus"), NumberStyles.Float, CultureInfo.InvariantCulture, out num8);
                         if (num8 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num8 - 1.0) * 100.0) + "%");
@@ -215,7 +216,7 @@ public sealed partial class ItemBrowserForm : Form
                         }
 
                         double num9 = 0.0;
-                        double.TryParse(node.GetAttribute("damageResistRatingBonus"), out num9);
+                        double.TryParse(node.GetAttribute("damageResistRatingBonus"), NumberStyles.Float, CultureInfo.InvariantCulture, out num9);
                         if (num9 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num9 - 1.0) * 100.0) + "%");
@@ -234,7 +235,7 @@ public sealed partial class ItemBrowserForm : Form
                         listViewItem.SubItems.Add(num2.ToString());
                         listViewItem.SubItems.Add(node.GetAttribute("burden"));
                         double num10 = 0.0;
-                        double.TryParse(node.GetAttribute("critResistRatingBonus"), out num10);
+                        double.TryParse(node.GetAttribute("critResistRatingBonus"), NumberStyles.Float, CultureInfo.InvariantCulture, out num10);
                         if (num10 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num10 - 1.0) * 100.0, 1) + "%");
@@ -246,7 +247,7 @@ public sealed partial class ItemBrowserForm : Form
                         }
 
                         double num11 = 0.0;
-                        double.TryParse(node.GetAttribute("manaConversionBonus"), out num11);
+                        double.TryParse(node.GetAttribute("manaConversionBonus"), NumberStyles.Float, CultureInfo.InvariantCulture, out num11);
                         if (num11 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num11 - 1.0) * 100.0, 1) + "%");
@@ -324,7 +325,7 @@ public sealed partial class ItemBrowserForm : Form
                         listViewItem.SubItems.Add(node.GetAttribute("iconString"));
                         listViewItem.SubItems.Add(node.GetAttribute("elementalDamageVsMonstersBonus"));
                         double num8 = 0.0;
-                        double.TryParse(node.GetAttribute("damageVsMonstersBonus"), out num8);
+                        double.TryParse(node.GetAttribute("damageVsMonstersBonus"), NumberStyles.Float, CultureInfo.InvariantCulture, out num8);
                         if (num8 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num8 - 1.0) * 100.0) + "%");
@@ -336,7 +337,7 @@ public sealed partial class ItemBrowserForm : Form
                         }
 
                         double num9 = 0.0;
-                        double.TryParse(node.GetAttribute("damageResistRatingBonus"), out num9);
+                        double.TryParse(node.GetAttribute("damageResistRatingBonus"), NumberStyles.Float, CultureInfo.InvariantCulture, out num9);
                         if (num9 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num9 - 1.0) * 100.0) + "%");
@@ -355,7 +356,7 @@ public sealed partial class ItemBrowserForm : Form
                         listViewItem.SubItems.Add(num2.ToString());
                         listViewItem.SubItems.Add(node.GetAttribute("burden"));
                         double num10 = 0.0;
-                        double.TryParse(node.GetAttribute("critResistRatingBonus"), out num10);
+                        double.TryParse(node.GetAttribute("critResistRatingBonus"), NumberStyles.Float, CultureInfo.InvariantCulture, out num10);
                         if (num10 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num10 - 1.0) * 100.0, 1) + "%");
@@ -367,7 +368,7 @@ public sealed partial class ItemBrowserForm : Form
                         }
 
                         double num11 = 0.0;
-                        double.TryParse(node.GetAttribute("manaConversionBonus"), out num11);
+                        double.TryParse(node.GetAttribute("manaConversionBonus"), NumberStyles.Float, CultureInfo.InvariantCulture, out num11);
                         if (num11 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num11 - 1.0) * 100.0, 1) + "%");
@@ -445,7 +446,7 @@ public sealed partial class ItemBrowserForm : Form
                         listViewItem.SubItems.Add(node.GetAttribute("iconString"));
                         listViewItem.SubItems.Add(node.GetAttribute("elementalDamageVsMonstersBonus"));
                         double num8 = 0.0;
-                        double.TryParse(node.GetAttribute("damageVsMonstersBonus"), out num8);
+                        double.TryParse(node.GetAttribute("damageVsMonstersBonus"), NumberStyles.Float, CultureInfo.InvariantCulture, out num8);
                         if (num8 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num8 - 1.0) * 100.0) + "%");
@@ -457,7 +458,7 @@ public sealed partial class ItemBrowserForm : Form
                         }
 
                         double num9 = 0.0;
-                        double.TryParse(node.GetAttribute("damageResistRatingBonus"), out num9);
+                        double.TryParse(node.GetAttribute("damageResistRatingBonus"), NumberStyles.Float, CultureInfo.InvariantCulture, out num9);
                         if (num9 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num9 - 1.0) * 100.0) + "%");
@@ -476,7 +477,7 @@ public sealed partial class ItemBrowserForm : Form
                         listViewItem.SubItems.Add(num2.ToString());
                         listViewItem.SubItems.Add(node.GetAttribute("burden"));
                         double num10 = 0.0;
-                        double.TryParse(node.GetAttribute("critResistRatingBonus"), out num10);
+                        double.TryParse(node.GetAttribute("critResistRatingBonus"), NumberStyles.Float, CultureInfo.InvariantCulture, out num10);
                         if (num10 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num10 - 1.0) * 100.0, 1) + "%");
@@ -488,7 +489,7 @@ public sealed partial class ItemBrowserForm : Form
                         }
 
                         double num11 = 0.0;
-                        double.TryParse(node.GetAttribute("manaConversionBonus"), out num11);
+                        double.TryParse(node.GetAttribute("manaConversionBonus"), NumberStyles.Float, CultureInfo.InvariantCulture, out num11);
                         if (num11 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num11 - 1.0) * 100.0, 1) + "%");
@@ -566,7 +567,7 @@ public sealed partial class ItemBrowserForm : Form
                         listViewItem.SubItems.Add(node.GetAttribute("iconString"));
                         listViewItem.SubItems.Add(node.GetAttribute("elementalDamageVsMonstersBonus"));
                         double num8 = 0.0;
-                        double.TryParse(node.GetAttribute("damageVsMonstersBonus"), out num8);
+                        double.TryParse(node.GetAttribute("damageVsMonstersBonus"), NumberStyles.Float, CultureInfo.InvariantCulture, out num8);
                         if (num8 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num8 - 1.0) * 100.0) + "%");
@@ -578,7 +579,7 @@ public sealed partial class ItemBrowserForm : Form
                         }
 
                         double num9 = 0.0;
-                        double.TryParse(node.GetAttribute("damageResistRatingBonus"), out num9);
+                        double.TryParse(node.GetAttribute("damageResistRatingBonus"), NumberStyles.Float, CultureInfo.InvariantCulture, out num9);
                         if (num9 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num9 - 1.0) * 100.0) + "%");
@@ -597,7 +598,7 @@ public sealed partial class ItemBrowserForm : Form
                         listViewItem.SubItems.Add(num2.ToString());
                         listViewItem.SubItems.Add(node.GetAttribute("burden"));
                         double num10 = 0.0;
-                        double.TryParse(node.GetAttribute("critResistRatingBonus"), out num10);
+                        double.TryParse(node.GetAttribute("critResistRatingBonus"), NumberStyles.Float, CultureInfo.InvariantCulture, out num10);
                         if (num10 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num10 - 1.0) * 100.0, 1) + "%");
@@ -609,7 +610,7 @@ public sealed partial class ItemBrowserForm : Form
                         }
 
                         double num11 = 0.0;
-                        double.TryParse(node.GetAttribute("manaConversionBonus"), out num11);
+                        double.TryParse(node.GetAttribute("manaConversionBonus"), NumberStyles.Float, CultureInfo.InvariantCulture, out num11);
                         if (num11 != 0.0)
                         {
                             listViewItem.SubItems.Add(Math.Round((num11 - 1.0) * 100.0, 1) + "%");
