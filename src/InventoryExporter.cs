@@ -707,19 +707,19 @@ namespace ReadInv
                 {
                     if (totalRating != string.Empty)
                         totalRating = totalRating + "; ";
-                    totalRating = totalRating + "Crit Damage " + critDamRating; 
+                    totalRating = totalRating + "Critical Damage " + critDamRating; 
                 }
                 if (critResistRating > 0)
                 {
                     if (totalRating != string.Empty)
                         totalRating = totalRating + "; ";
-                    totalRating = totalRating + "Crit Resist " + critResistRating;
+                    totalRating = totalRating + "Critical Resist " + critResistRating;
                 }
                 if (critDamResistRating > 0)
                 {
                     if (totalRating != string.Empty)
                         totalRating = totalRating + "; ";
-                    totalRating = totalRating + "Crit Damage Resist " + critDamResistRating;
+                    totalRating = totalRating + "Critical Damage Resist " + critDamResistRating;
                 }
                 if (healInfo > 0)
                 {

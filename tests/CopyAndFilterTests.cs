@@ -32,7 +32,7 @@ public class CopyAndFilterTests
 
             var lines = Lines(Clipboard.GetText());
             Assert.Equal(2, lines.Length);
-            Assert.Equal("Copper, Gauntlets, Leather, Adept's, Legendary Willpower, 32768, AL 540, Value 7600, (Crit Damage 2)", lines[0]);
+            Assert.Equal("Copper, Gauntlets, Leather, Adept's, Legendary Willpower, 32768, AL 540, Value 7600, (Critical Damage 2)", lines[0]);
             Assert.Equal("Steel, Breastplate, Work 8, 3, Full Plate, Defender's, Legendary Strength, Epic Impenetrability, 1024, Req Melee Defense Minimum to Use: 300, AL 612, Value 12500, (Damage Resist 3; Crit 1)", lines[1]);
             Assert.Empty(browser.List.SelectedItems);
         }
