@@ -135,7 +135,7 @@ public sealed partial class ItemBrowserForm : Form
     {
     }
 
-    void OnEntryKeyDown(object sender, KeyEventArgs e)
+    void OnQuickFilterBoxKeyDown(object sender, KeyEventArgs e)
     {
         if(e.KeyCode == Keys.Return && this.EntryBox.Text.Length > 0)
         {
@@ -149,11 +149,11 @@ public sealed partial class ItemBrowserForm : Form
     {
     }
 
-    void OnListMouseUp(object sender, MouseEventArgs e)
+    void OnItemListMouseClick(object sender, MouseEventArgs e)
     {
     }
 
-    void OnItemMenuOpening(object sender, System.ComponentModel.CancelEventArgs e)
+    void OnContextMenuOpening(object sender, System.ComponentModel.CancelEventArgs e)
     {
         if(this.itemList.SelectedItems.Count == 1)
         {
@@ -177,15 +177,15 @@ public sealed partial class ItemBrowserForm : Form
         }
     }
 
-    void OnFormShown(object sender, EventArgs e)
+    void OnSearchFilterBoxClick(object sender, EventArgs e)
     {
     }
 
-    void OnFormClosing(object sender, EventArgs e)
+    void OnQuickFilterBoxClick(object sender, EventArgs e)
     {
     }
 
-    void OnCopyFromXml(object sender, EventArgs e)
+    void OnCopyPullCommandClick(object sender, EventArgs e)
     {
         if(this.itemList.SelectedItems.Count == 1)
         {
@@ -255,9 +255,9 @@ public sealed partial class ItemBrowserForm : Form
         }
     }
 
-    void OnRefreshClick(object sender, EventArgs e)
+    void OnCopySimpleTextClick(object sender, EventArgs e)
     {
-        this.CopySelectedToClipboard();
+        this.CopySelectedAsSimpleText();
         foreach(ListViewItem item in this.itemList.Items)
         {
             item.Selected = false;
@@ -377,7 +377,7 @@ public sealed partial class ItemBrowserForm : Form
         return result.TrimEnd(new char[] { ',' }).TrimEnd(' ').TrimEnd(' ').TrimEnd(new char[] { ',' }).TrimEnd(' ').TrimEnd(new char[] { ',' }).TrimEnd(' ').TrimEnd(new char[] { ',' }).TrimEnd(' ').TrimEnd(new char[] { ',' }) ?? string.Empty;
     }
 
-    void CopySelectedWithFormat()
+    void CopySelectedWithColors()
     {
         string result = string.Empty;
         if(this.itemList.SelectedItems.Count > 0)

@@ -546,11 +546,11 @@ public sealed partial class ItemBrowserForm : Form
       exitItem.Checked = true;
     }
   }
-  private void OnLoadComplete(object sender, EventArgs e)
+  private void OnSettingsItemClick(object sender, EventArgs e)
   {
 
   }
-  private void OnShownHandler(object sender, EventArgs e)
+  private void OnHeaderCheckedChanged(object sender, EventArgs e)
   {
 
   }

@@ -227,15 +227,15 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 		return text;
 	}
 
-	private void NoOpEventOne(object @object, EventArgs eventArgs)
+	private void OnFilterCategoryClick(object @object, EventArgs eventArgs)
 	{
 	}
 
-	private void NoOpCancelOne(object @object, CancelEventArgs cancelEventArgs)
+	private void OnQuickFilterMenuOpening(object @object, CancelEventArgs cancelEventArgs)
 	{
 	}
 
-	private void NoOpCancelTwo(object @object, CancelEventArgs cancelEventArgs)
+	private void OnFilterCategoryMenuOpening(object @object, CancelEventArgs cancelEventArgs)
 	{
 	}
 
@@ -355,7 +355,7 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 		this.RemoveOutsideCategory(ObjectClass.Clothing.ToString());
 	}
 
-	private void NoOpEventThree(object @object, EventArgs eventArgs)
+	private void OnIncludeCheckBoxChanged(object @object, EventArgs eventArgs)
 	{
 	}
 
@@ -407,17 +407,17 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 		ReadInv.Properties.Settings.Default.Save();
 	}
 
-	private void LoadTaggedItemsClick(object @object, EventArgs eventArgs)
+	private void OnLoadSetLegendaryRatedClick(object @object, EventArgs eventArgs)
 	{
-		this.LoadTaggedItems();
+		this.LoadSetLegendaryRated();
 	}
 
-	private void LoadUntaggedItemsClick(object @object, EventArgs eventArgs)
+	private void OnLoadSetLegendaryUnratedClick(object @object, EventArgs eventArgs)
 	{
-		this.LoadUntaggedItems();
+		this.LoadSetLegendaryUnrated();
 	}
 
-	private void LoadTaggedItems()
+	private void LoadSetLegendaryRated()
 	{
 		if (Directory.Exists(this.folderPath + StringLookup.cc(-1623441878)))
 		{
@@ -553,7 +553,7 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 		return result;
 	}
 
-	private void LoadUntaggedItems()
+	private void LoadSetLegendaryUnrated()
 	{
 		if (Directory.Exists(this.folderPath + StringLookup.cc(-1623441878)))
 		{

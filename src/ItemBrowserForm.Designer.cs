@@ -143,7 +143,7 @@ public sealed partial class ItemBrowserForm : Form
         this.contentBox.Size = new System.Drawing.Size(1338, 36);
         this.contentBox.TabIndex = 0;
         this.contentBox.Text = "";
-        this.contentBox.TextChanged += new System.EventHandler(this.OnPlaceholderEvent);
+        this.contentBox.TextChanged += new System.EventHandler(this.OnSearchBoxTextChanged);
         this.actionButton.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
         | System.Windows.Forms.AnchorStyles.Right)));
         this.actionButton.Location = new System.Drawing.Point(0, 586);
@@ -152,7 +152,7 @@ public sealed partial class ItemBrowserForm : Form
         this.actionButton.TabIndex = 1;
         this.actionButton.Text = StringLookup.cc(-1623446201);
         this.actionButton.UseVisualStyleBackColor = true;
-        this.actionButton.Click += new System.EventHandler(this.OnReloadRequested);
+        this.actionButton.Click += new System.EventHandler(this.OnSearchButtonClick);
         this.itemList.Alignment = System.Windows.Forms.ListViewAlignment.SnapToGrid;
         this.itemList.AllowColumnReorder = true;
         this.itemList.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
@@ -187,8 +187,8 @@ public sealed partial class ItemBrowserForm : Form
         this.itemList.TabIndex = 29;
         this.itemList.UseCompatibleStateImageBehavior = false;
         this.itemList.View = System.Windows.Forms.View.Details;
-        this.itemList.SelectedIndexChanged += new System.EventHandler(this.OnBlankEvent);
-        this.itemList.MouseClick += new System.Windows.Forms.MouseEventHandler(this.OnListMouseUp);
+        this.itemList.SelectedIndexChanged += new System.EventHandler(this.OnItemListSelectionChanged);
+        this.itemList.MouseClick += new System.Windows.Forms.MouseEventHandler(this.OnItemListMouseClick);
         this.nameColumn.Text = StringLookup.cc(-1623446175);
         this.nameColumn.Width = 201;
         this.sizeColumn.Text = StringLookup.cc(-1623446242);
@@ -257,11 +257,11 @@ public sealed partial class ItemBrowserForm : Form
         this.contextMenu.Name = StringLookup.cc(-1623446406);
         this.contextMenu.RenderMode = System.Windows.Forms.ToolStripRenderMode.Professional;
         this.contextMenu.Size = new System.Drawing.Size(217, 384);
-        this.contextMenu.Opening += new System.ComponentModel.CancelEventHandler(this.OnItemMenuOpening);
+        this.contextMenu.Opening += new System.ComponentModel.CancelEventHandler(this.OnContextMenuOpening);
         this.openItem.Name = StringLookup.cc(-1623446430);
         this.openItem.Size = new System.Drawing.Size(216, 22);
         this.openItem.Text = StringLookup.cc(-1623446514);
-        this.openItem.Click += new System.EventHandler(this.ClearSelection);
+        this.openItem.Click += new System.EventHandler(this.OnCopyClick);
         this.renameItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
         this.saveItem,
         this.saveAsItem,
@@ -273,7 +273,7 @@ public sealed partial class ItemBrowserForm : Form
         this.renameItem.Name = StringLookup.cc(-1623446469);
         this.renameItem.Size = new System.Drawing.Size(216, 22);
         this.renameItem.Text = StringLookup.cc(-1623444520);
-        this.renameItem.Click += new System.EventHandler(this.NoOpEventOne);
+        this.renameItem.Click += new System.EventHandler(this.OnFilterCategoryClick);
         this.saveItem.Name = StringLookup.cc(-1623444542);
         this.saveItem.Size = new System.Drawing.Size(162, 22);
         this.saveItem.Text = StringLookup.cc(-1623444500);
@@ -422,13 +422,13 @@ public sealed partial class ItemBrowserForm : Form
         this.exportItem.Name = StringLookup.cc(-1623443758);
         this.exportItem.Size = new System.Drawing.Size(216, 22);
         this.exportItem.Text = StringLookup.cc(-1623443775);
-        this.exportItem.Click += new System.EventHandler(this.OnRefreshClick);
+        this.exportItem.Click += new System.EventHandler(this.OnCopySimpleTextClick);
         this.importItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
         this.highlightItem});
         this.importItem.Name = StringLookup.cc(-1623443734);
         this.importItem.Size = new System.Drawing.Size(216, 22);
         this.importItem.Text = StringLookup.cc(-1623443814);
-        this.importItem.Click += new System.EventHandler(this.ClearSelection2);
+        this.importItem.Click += new System.EventHandler(this.OnCopyWithColorsClick);
         this.highlightItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
         this.underlineItem,
         this.boldItem,
@@ -469,11 +469,11 @@ public sealed partial class ItemBrowserForm : Form
         this.pinItem.Name = StringLookup.cc(-1623444066);
         this.pinItem.Size = new System.Drawing.Size(216, 22);
         this.pinItem.Text = StringLookup.cc(-1623444092);
-        this.pinItem.Click += new System.EventHandler(this.ClearSelection3);
+        this.pinItem.Click += new System.EventHandler(this.OnCopyGroupedTextClick);
         this.SingleItemMenu.Name = StringLookup.cc(-1623444052);
         this.SingleItemMenu.Size = new System.Drawing.Size(216, 22);
         this.SingleItemMenu.Text = StringLookup.cc(-1623444157);
-        this.SingleItemMenu.Click += new System.EventHandler(this.OnCopyFromXml);
+        this.SingleItemMenu.Click += new System.EventHandler(this.OnCopyPullCommandClick);
         this.pasteItem.Name = StringLookup.cc(-1623444099);
         this.pasteItem.Size = new System.Drawing.Size(216, 22);
         this.pasteItem.Text = StringLookup.cc(-1623444200);
@@ -497,51 +497,51 @@ public sealed partial class ItemBrowserForm : Form
         this.redoItem.Name = StringLookup.cc(-1623444262);
         this.redoItem.Size = new System.Drawing.Size(256, 22);
         this.redoItem.Text = StringLookup.cc(-1623444287);
-        this.redoItem.Click += new System.EventHandler(this.LoadTaggedItemsClick);
+        this.redoItem.Click += new System.EventHandler(this.OnLoadSetLegendaryRatedClick);
         this.cutItem.Name = StringLookup.cc(-1623444254);
         this.cutItem.Size = new System.Drawing.Size(256, 22);
         this.cutItem.Text = StringLookup.cc(-1623444343);
-        this.cutItem.Click += new System.EventHandler(this.LoadUntaggedItemsClick);
+        this.cutItem.Click += new System.EventHandler(this.OnLoadSetLegendaryUnratedClick);
         this.selectAllItem.Name = StringLookup.cc(-1623444303);
         this.selectAllItem.Size = new System.Drawing.Size(256, 22);
         this.selectAllItem.Text = StringLookup.cc(-1623444392);
-        this.selectAllItem.Click += new System.EventHandler(this.HandleLoadEmptyClick);
+        this.selectAllItem.Click += new System.EventHandler(this.HandleLoadNoSetLegendaryUnratedClick);
         this.findItem.Name = StringLookup.cc(-1623444404);
         this.findItem.Size = new System.Drawing.Size(256, 22);
         this.findItem.Text = StringLookup.cc(-1623444373);
-        this.findItem.Click += new System.EventHandler(this.HandleLoadFilledClick);
+        this.findItem.Click += new System.EventHandler(this.HandleLoadNoSetLegendaryRatedClick);
         this.replaceItem.Name = StringLookup.cc(-1623444464);
         this.replaceItem.Size = new System.Drawing.Size(256, 22);
         this.replaceItem.Text = StringLookup.cc(-1623444417);
-        this.replaceItem.Click += new System.EventHandler(this.OnGroupOneClick);
+        this.replaceItem.Click += new System.EventHandler(this.OnLoadBloodThirstClick);
         this.goToLineItem.Name = StringLookup.cc(-1623442472);
         this.goToLineItem.Size = new System.Drawing.Size(256, 22);
         this.goToLineItem.Text = StringLookup.cc(-1623442489);
-        this.goToLineItem.Click += new System.EventHandler(this.OnGroupTwoClick);
+        this.goToLineItem.Click += new System.EventHandler(this.OnLoadHeartSeekerClick);
         this.spellCheckItem.Name = StringLookup.cc(-1623442451);
         this.spellCheckItem.Size = new System.Drawing.Size(256, 22);
         this.spellCheckItem.Text = StringLookup.cc(-1623442540);
-        this.spellCheckItem.Click += new System.EventHandler(this.OnGroupThreeClick);
+        this.spellCheckItem.Click += new System.EventHandler(this.OnLoadSpiritThirstClick);
         this.wordCountItem.Name = StringLookup.cc(-1623442516);
         this.wordCountItem.Size = new System.Drawing.Size(256, 22);
         this.wordCountItem.Text = StringLookup.cc(-1623442613);
-        this.wordCountItem.Click += new System.EventHandler(this.OnLoadWandStaffOrbsClick);
+        this.wordCountItem.Click += new System.EventHandler(this.OnLoadTinkeredWandsClick);
         this.timestampItem.Name = StringLookup.cc(-1623442584);
         this.timestampItem.Size = new System.Drawing.Size(256, 22);
         this.timestampItem.Text = StringLookup.cc(-1623442666);
-        this.timestampItem.Click += new System.EventHandler(this.OnLoadEntriesWithTagClick);
+        this.timestampItem.Click += new System.EventHandler(this.OnLoadRepeatedWandsRatedClick);
         this.templateItem.Name = StringLookup.cc(-1623442645);
         this.templateItem.Size = new System.Drawing.Size(256, 22);
         this.templateItem.Text = StringLookup.cc(-1623442735);
-        this.templateItem.Click += new System.EventHandler(this.OnLoadEntriesWithoutTagClick);
+        this.templateItem.Click += new System.EventHandler(this.OnLoadRepeatedWandsUnratedClick);
         this.bookmarkItem.Name = StringLookup.cc(-1623442691);
         this.bookmarkItem.Size = new System.Drawing.Size(256, 22);
         this.bookmarkItem.Text = StringLookup.cc(-1623442789);
-        this.bookmarkItem.Click += new System.EventHandler(this.OnLoadUntaggedEntriesClick);
+        this.bookmarkItem.Click += new System.EventHandler(this.OnLoadWandSetRepeatedWandsUnratedClick);
         this.favoriteItem.Name = StringLookup.cc(-1623442813);
         this.favoriteItem.Size = new System.Drawing.Size(256, 22);
         this.favoriteItem.Text = StringLookup.cc(-1623442775);
-        this.favoriteItem.Click += new System.EventHandler(this.OnLoadNonStaffEntriesClick);
+        this.favoriteItem.Click += new System.EventHandler(this.OnLoadWandSetRepeatedWandsRatedClick);
         this.expandItem.Enabled = false;
         this.expandItem.Name = StringLookup.cc(-1623442870);
         this.expandItem.Size = new System.Drawing.Size(216, 22);
@@ -555,7 +555,7 @@ public sealed partial class ItemBrowserForm : Form
         this.exitItem.Name = StringLookup.cc(-1623442914);
         this.exitItem.Size = new System.Drawing.Size(216, 22);
         this.exitItem.Text = StringLookup.cc(-1623442940);
-        this.exitItem.CheckedChanged += new System.EventHandler(this.OnShownHandler);
+        this.exitItem.CheckedChanged += new System.EventHandler(this.OnHeaderCheckedChanged);
         this.exitItem.Click += new System.EventHandler(this.OnToggleSortHeader);
         this.unpinItem.Name = StringLookup.cc(-1623442889);
         this.unpinItem.Size = new System.Drawing.Size(216, 22);
@@ -589,7 +589,7 @@ public sealed partial class ItemBrowserForm : Form
         this.ItemMenu.Name = StringLookup.cc(-1623443150);
         this.ItemMenu.RenderMode = System.Windows.Forms.ToolStripRenderMode.Professional;
         this.ItemMenu.Size = new System.Drawing.Size(161, 73);
-        this.ItemMenu.Opening += new System.ComponentModel.CancelEventHandler(this.NoOpCancelOne);
+        this.ItemMenu.Opening += new System.ComponentModel.CancelEventHandler(this.OnQuickFilterMenuOpening);
         this.searchFilterBox.BackColor = System.Drawing.Color.White;
         this.searchFilterBox.BorderStyle = System.Windows.Forms.BorderStyle.None;
         this.searchFilterBox.Enabled = false;
@@ -599,11 +599,11 @@ public sealed partial class ItemBrowserForm : Form
         this.searchFilterBox.Size = new System.Drawing.Size(100, 20);
         this.searchFilterBox.Text = StringLookup.cc(-1623443215);
         this.searchFilterBox.TextBoxTextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-        this.searchFilterBox.Click += new System.EventHandler(this.OnFormShown);
+        this.searchFilterBox.Click += new System.EventHandler(this.OnSearchFilterBoxClick);
         this.EntryBox.Name = StringLookup.cc(-1623443150);
         this.EntryBox.Size = new System.Drawing.Size(100, 23);
-        this.EntryBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEntryKeyDown);
-        this.EntryBox.Click += new System.EventHandler(this.OnFormClosing);
+        this.EntryBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnQuickFilterBoxKeyDown);
+        this.EntryBox.Click += new System.EventHandler(this.OnQuickFilterBoxClick);
         this.searchItem.Name = StringLookup.cc(-1623443220);
         this.searchItem.Size = new System.Drawing.Size(160, 22);
         this.contextMenu2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -617,7 +617,7 @@ public sealed partial class ItemBrowserForm : Form
         this.contextMenu2.Name = StringLookup.cc(-1623443150);
         this.contextMenu2.RenderMode = System.Windows.Forms.ToolStripRenderMode.Professional;
         this.contextMenu2.Size = new System.Drawing.Size(161, 158);
-        this.contextMenu2.Opening += new System.ComponentModel.CancelEventHandler(this.NoOpCancelTwo);
+        this.contextMenu2.Opening += new System.ComponentModel.CancelEventHandler(this.OnFilterCategoryMenuOpening);
         this.sortKeyBox.BackColor = System.Drawing.Color.White;
         this.sortKeyBox.BorderStyle = System.Windows.Forms.BorderStyle.None;
         this.sortKeyBox.Enabled = false;
@@ -648,7 +648,7 @@ public sealed partial class ItemBrowserForm : Form
         this.IncludeCheckBox.TabIndex = 30;
         this.IncludeCheckBox.Text = StringLookup.cc(-1623441412);
         this.IncludeCheckBox.UseVisualStyleBackColor = true;
-        this.IncludeCheckBox.CheckedChanged += new System.EventHandler(this.NoOpEventThree);
+        this.IncludeCheckBox.CheckedChanged += new System.EventHandler(this.OnIncludeCheckBoxChanged);
         this.colorDialog.AnyColor = true;
         this.emptyListMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
         this.alignLeftItem,
@@ -669,57 +669,57 @@ public sealed partial class ItemBrowserForm : Form
         this.alignLeftItem.Name = StringLookup.cc(-1623441535);
         this.alignLeftItem.Size = new System.Drawing.Size(256, 22);
         this.alignLeftItem.Text = StringLookup.cc(-1623444287);
-        this.alignLeftItem.Click += new System.EventHandler(this.LoadTaggedItemsClick);
+        this.alignLeftItem.Click += new System.EventHandler(this.OnLoadSetLegendaryRatedClick);
         this.alignCenterItem.Name = StringLookup.cc(-1623441491);
         this.alignCenterItem.Size = new System.Drawing.Size(256, 22);
         this.alignCenterItem.Text = StringLookup.cc(-1623444343);
-        this.alignCenterItem.Click += new System.EventHandler(this.LoadUntaggedItemsClick);
+        this.alignCenterItem.Click += new System.EventHandler(this.OnLoadSetLegendaryUnratedClick);
         this.alignRightItem.Name = StringLookup.cc(-1623441577);
         this.alignRightItem.Size = new System.Drawing.Size(256, 22);
         this.alignRightItem.Text = StringLookup.cc(-1623444373);
-        this.alignRightItem.Click += new System.EventHandler(this.HandleLoadFilledClick);
+        this.alignRightItem.Click += new System.EventHandler(this.HandleLoadNoSetLegendaryRatedClick);
         this.justifyItem.Name = StringLookup.cc(-1623441538);
         this.justifyItem.Size = new System.Drawing.Size(256, 22);
         this.justifyItem.Text = StringLookup.cc(-1623444392);
-        this.justifyItem.Click += new System.EventHandler(this.HandleLoadEmptyClick);
+        this.justifyItem.Click += new System.EventHandler(this.HandleLoadNoSetLegendaryUnratedClick);
         this.bulletItem.Name = StringLookup.cc(-1623441565);
         this.bulletItem.Size = new System.Drawing.Size(256, 22);
         this.bulletItem.Text = StringLookup.cc(-1623444417);
-        this.bulletItem.Click += new System.EventHandler(this.OnGroupOneClick);
+        this.bulletItem.Click += new System.EventHandler(this.OnLoadBloodThirstClick);
         this.numberingItem.Name = StringLookup.cc(-1623441642);
         this.numberingItem.Size = new System.Drawing.Size(256, 22);
         this.numberingItem.Text = StringLookup.cc(-1623442489);
-        this.numberingItem.Click += new System.EventHandler(this.OnGroupTwoClick);
+        this.numberingItem.Click += new System.EventHandler(this.OnLoadHeartSeekerClick);
         this.indentItem.Name = StringLookup.cc(-1623441601);
         this.indentItem.Size = new System.Drawing.Size(256, 22);
         this.indentItem.Text = StringLookup.cc(-1623442540);
-        this.indentItem.Click += new System.EventHandler(this.OnGroupThreeClick);
+        this.indentItem.Click += new System.EventHandler(this.OnLoadSpiritThirstClick);
         this.outdentItem.Name = StringLookup.cc(-1623441709);
         this.outdentItem.Size = new System.Drawing.Size(256, 22);
         this.outdentItem.Text = StringLookup.cc(-1623442613);
-        this.outdentItem.Click += new System.EventHandler(this.OnLoadWandStaffOrbsClick);
+        this.outdentItem.Click += new System.EventHandler(this.OnLoadTinkeredWandsClick);
         this.zoomInItem.Name = StringLookup.cc(-1623441668);
         this.zoomInItem.Size = new System.Drawing.Size(256, 22);
         this.zoomInItem.Text = StringLookup.cc(-1623442735);
-        this.zoomInItem.Click += new System.EventHandler(this.OnLoadEntriesWithoutTagClick);
+        this.zoomInItem.Click += new System.EventHandler(this.OnLoadRepeatedWandsUnratedClick);
         this.zoomResetItem.Name = StringLookup.cc(-1623441768);
         this.zoomResetItem.Size = new System.Drawing.Size(256, 22);
         this.zoomResetItem.Text = StringLookup.cc(-1623442775);
-        this.zoomResetItem.Click += new System.EventHandler(this.OnLoadNonStaffEntriesClick);
+        this.zoomResetItem.Click += new System.EventHandler(this.OnLoadWandSetRepeatedWandsRatedClick);
         this.zoomOutItem.Name = StringLookup.cc(-1623441735);
         this.zoomOutItem.Size = new System.Drawing.Size(256, 22);
         this.zoomOutItem.Text = StringLookup.cc(-1623442789);
-        this.zoomOutItem.Click += new System.EventHandler(this.OnLoadUntaggedEntriesClick);
+        this.zoomOutItem.Click += new System.EventHandler(this.OnLoadWandSetRepeatedWandsUnratedClick);
         this.wrapItem.Name = StringLookup.cc(-1623441760);
         this.wrapItem.Size = new System.Drawing.Size(256, 22);
         this.wrapItem.Text = StringLookup.cc(-1623442666);
-        this.wrapItem.Click += new System.EventHandler(this.OnLoadEntriesWithTagClick);
+        this.wrapItem.Click += new System.EventHandler(this.OnLoadRepeatedWandsRatedClick);
         this.menuSeparator.Name = StringLookup.cc(-1623441850);
         this.menuSeparator.Size = new System.Drawing.Size(253, 6);
         this.settingsItem.Name = StringLookup.cc(-1623441812);
         this.settingsItem.Size = new System.Drawing.Size(216, 22);
         this.settingsItem.Text = StringLookup.cc(-1623442940);
-        this.settingsItem.Click += new System.EventHandler(this.OnLoadComplete);
+        this.settingsItem.Click += new System.EventHandler(this.OnSettingsItemClick);
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.ClientSize = new System.Drawing.Size(1338, 611);

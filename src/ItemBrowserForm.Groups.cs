@@ -501,7 +501,7 @@ public sealed partial class ItemBrowserForm : Form
 	}
 
 	// Copy the inventory
-	private void CopyAllToClipboard()
+	private void CopyGroupedToClipboard()
 	{
 		this.CollectSelectedItems();
 		this.Seen.Clear();
@@ -524,17 +524,17 @@ public sealed partial class ItemBrowserForm : Form
 		string text = string.Empty;
 		if (this.itemList.SelectedItems.Count > 0)
 		{
-			if (this.CountExportItems() >= 1)
+			if (this.CountRatedSetItems() >= 1)
 			{
-				text += this.BuildExportText();
+				text += this.BuildRatedSetText();
 				text += Environment.NewLine;
 			}
-			if (this.CountExportItems2() >= 1)
+			if (this.CountUnratedSetItems() >= 1)
 			{
-				text += this.BuildExportText2();
+				text += this.BuildUnratedSetText();
 				text += Environment.NewLine;
 			}
-			if (this.CountGroupedItems() >= 1 || this.CountGroupedItems2() >= 1)
+			if (this.CountCantripItems() >= 1 || this.CountOtherItems() >= 1)
 			{
 				text += this.BuildGroupedText();
 				text += Environment.NewLine;
@@ -551,9 +551,9 @@ public sealed partial class ItemBrowserForm : Form
 	}
 
 	// Deselect all items
-	private void ClearSelection2(object sender, EventArgs e)
+	private void OnCopyWithColorsClick(object sender, EventArgs e)
 	{
-		this.CopySelectedWithFormat();
+		this.CopySelectedWithColors();
 		foreach (ListViewItem listViewItem in this.itemList.Items)
 		{
 			listViewItem.Selected = false;

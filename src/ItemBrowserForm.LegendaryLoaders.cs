@@ -8,7 +8,7 @@ using System.Xml;
 
 public sealed partial class ItemBrowserForm : Form
 {
-    private void PopulateFilledRecords()
+    private void PopulateNoSetLegendaryRated()
     {
         if (Directory.Exists(folderPath + StringLookup.cc(-1623441878)))
         {
@@ -97,7 +97,7 @@ public sealed partial class ItemBrowserForm : Form
         }
     }
 
-    private void PopulateEmptyRecords()
+    private void PopulateNoSetLegendaryUnrated()
     {
         if (Directory.Exists(folderPath + StringLookup.cc(-1623441878)))
         {
@@ -188,41 +188,41 @@ public sealed partial class ItemBrowserForm : Form
 
     private void HandleClearClick(object sender, EventArgs e)
     {
-        LoadTaggedItems();
+        LoadSetLegendaryRated();
     }
 
-    private void HandleLoadFilledClick(object sender, EventArgs e)
+    private void HandleLoadNoSetLegendaryRatedClick(object sender, EventArgs e)
     {
-        PopulateFilledRecords();
+        PopulateNoSetLegendaryRated();
     }
 
-    private void HandleLoadEmptyClick(object sender, EventArgs e)
+    private void HandleLoadNoSetLegendaryUnratedClick(object sender, EventArgs e)
     {
-        PopulateEmptyRecords();
+        PopulateNoSetLegendaryUnrated();
     }
 
-    private void HandleReloadFilledClick(object sender, EventArgs e)
-    {
-        itemList.Items.Clear();
-        itemPaths.Clear();
-        PopulateFilledRecords();
-    }
-
-    private void HandleRefreshAllClick(object sender, EventArgs e)
+    private void HandleReloadNoSetLegendaryRatedClick(object sender, EventArgs e)
     {
         itemList.Items.Clear();
         itemPaths.Clear();
-        LoadUntaggedItems();
+        PopulateNoSetLegendaryRated();
     }
 
-    private void HandleReloadEmptyClick(object sender, EventArgs e)
+    private void HandleReloadSetLegendaryUnratedClick(object sender, EventArgs e)
     {
         itemList.Items.Clear();
         itemPaths.Clear();
-        PopulateEmptyRecords();
+        LoadSetLegendaryUnrated();
     }
 
-    private void PopulateByKeywordOne()
+    private void HandleReloadNoSetLegendaryUnratedClick(object sender, EventArgs e)
+    {
+        itemList.Items.Clear();
+        itemPaths.Clear();
+        PopulateNoSetLegendaryUnrated();
+    }
+
+    private void PopulateBloodThirst()
     {
         if (Directory.Exists(folderPath + StringLookup.cc(-1623441878)))
         {
@@ -308,7 +308,7 @@ public sealed partial class ItemBrowserForm : Form
         }
     }
 
-    private void PopulateByKeywordTwo()
+    private void PopulateHeartSeeker()
     {
         if (Directory.Exists(folderPath + StringLookup.cc(-1623441878)))
         {
@@ -394,7 +394,7 @@ public sealed partial class ItemBrowserForm : Form
         }
     }
 
-    private void PopulateWandStaffOrbs()
+    private void PopulateSpiritThirst()
     {
         if (Directory.Exists(folderPath + StringLookup.cc(-1623441878)))
         {

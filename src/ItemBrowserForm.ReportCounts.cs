@@ -4,32 +4,32 @@ using System.Windows.Forms;
 public sealed partial class ItemBrowserForm : Form
 {
 	// Set items with legendary spells and ratings
-	private int CountExportItems()
+	private int CountRatedSetItems()
 	{
 		this.CollectSelectedItems();
 		return this.gemmedEntries.Count;
 	}
 
-	private string BuildExportText()
+	private string BuildRatedSetText()
 	{
 		this.CollectSelectedItems();
 		return this.FormatGroups(this.gemmedEntries, StringLookup.cc(-1623457072));
 	}
 
-	// Set items with legendary spells and no ratings, reported by BuildExportText2
-	private int CountExportItems2()
+	// Set items with legendary spells and no ratings, reported by BuildUnratedSetText
+	private int CountUnratedSetItems()
 	{
 		this.CollectSelectedItems();
 		return this.plainEntries.Count;
 	}
 
-	private int CountGroupedItems()
+	private int CountCantripItems()
 	{
 		this.CollectSelectedItems();
 		return this.accessoryEntries.Count;
 	}
 
-	private int CountGroupedItems2()
+	private int CountOtherItems()
 	{
 		this.CollectSelectedItems();
 		return this.dateMap.Count;

@@ -11,7 +11,7 @@ using System.Xml;
 
 public sealed partial class ItemBrowserForm : Form
 {
-    private void OnPlaceholderEvent(object sender, EventArgs e)
+    private void OnSearchBoxTextChanged(object sender, EventArgs e)
     {
     }
 
@@ -208,11 +208,11 @@ public sealed partial class ItemBrowserForm : Form
             itemList.Focus();
         }
     }
-    private void OnReloadRequested(object sender, EventArgs e)
+    private void OnSearchButtonClick(object sender, EventArgs e)
     {
         LoadItems();
     }
-    private void OnBlankEvent(object sender, EventArgs e)
+    private void OnItemListSelectionChanged(object sender, EventArgs e)
     {
     }
 
@@ -365,7 +365,7 @@ public sealed partial class ItemBrowserForm : Form
             itemList.Sort();
         }
     }
-    private void ClearSelection(object sender, EventArgs e)
+    private void OnCopyClick(object sender, EventArgs e)
     {
         CopySelectedAsText();
         foreach (ListViewItem item in itemList.Items)
@@ -373,7 +373,7 @@ public sealed partial class ItemBrowserForm : Form
             item.Selected = false;
         }
     }
-    private void CopySelectedToClipboard()
+    private void CopySelectedAsSimpleText()
     {
         string itemText = string.Empty;
         if (itemList.SelectedItems.Count > 0)

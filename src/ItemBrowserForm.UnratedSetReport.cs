@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 public sealed partial class ItemBrowserForm : Form
 {
-	private string BuildExportText2()
+	private string BuildUnratedSetText()
 	{
 		string text = StringLookup.cc(-1623457176) + Environment.NewLine;
 		text += StringLookup.cc(-1623446028);

@@ -8,7 +8,7 @@ using System.Xml;
 
 public sealed partial class ItemBrowserForm : Form
 {
-    private void LoadWandStaffOrbs()
+    private void LoadTinkeredWands()
     {
         if (Directory.Exists(this.folderPath + "\\"))
         {
@@ -134,24 +134,24 @@ public sealed partial class ItemBrowserForm : Form
         }
     }
 
-    private void OnGroupOneClick(object obj1, EventArgs e1)
+    private void OnLoadBloodThirstClick(object obj1, EventArgs e1)
     {
-        this.PopulateByKeywordOne();
+        this.PopulateBloodThirst();
     }
 
-    private void OnGroupTwoClick(object obj1, EventArgs e1)
+    private void OnLoadHeartSeekerClick(object obj1, EventArgs e1)
     {
-        this.PopulateByKeywordTwo();
+        this.PopulateHeartSeeker();
     }
 
-    private void OnGroupThreeClick(object obj1, EventArgs e1)
+    private void OnLoadSpiritThirstClick(object obj1, EventArgs e1)
     {
-        this.PopulateWandStaffOrbs();
+        this.PopulateSpiritThirst();
     }
 
-    private void OnLoadWandStaffOrbsClick(object obj1, EventArgs e1)
+    private void OnLoadTinkeredWandsClick(object obj1, EventArgs e1)
     {
-        this.LoadWandStaffOrbs();
+        this.LoadTinkeredWands();
     }
 
     public bool HasRepeatedMatch(XmlElement itemnode)
@@ -164,7 +164,7 @@ public sealed partial class ItemBrowserForm : Form
         return false;
     }
 
-    private void LoadEntriesWithTag()
+    private void LoadRepeatedWandsRated()
     {
         if (Directory.Exists(this.folderPath + "\\"))
         {
@@ -285,7 +285,7 @@ public sealed partial class ItemBrowserForm : Form
         }
     }
 
-    private void LoadEntriesWithoutTag()
+    private void LoadRepeatedWandsUnrated()
     {
         if (Directory.Exists(this.folderPath + "\\"))
         {
@@ -406,7 +406,7 @@ public sealed partial class ItemBrowserForm : Form
         }
     }
 
-    private void LoadNonStaffEntries()
+    private void LoadWandSetRepeatedWandsRated()
     {
         if (Directory.Exists(this.folderPath + "\\"))
         {
@@ -527,7 +527,7 @@ public sealed partial class ItemBrowserForm : Form
         }
     }
 
-    private void LoadUntaggedEntries()
+    private void LoadWandSetRepeatedWandsUnrated()
     {
         if (Directory.Exists(this.folderPath + "\\"))
         {
@@ -648,29 +648,29 @@ public sealed partial class ItemBrowserForm : Form
         }
     }
 
-    private void OnLoadEntriesWithTagClick(object obj1, EventArgs e1)
+    private void OnLoadRepeatedWandsRatedClick(object obj1, EventArgs e1)
     {
-        this.LoadEntriesWithTag();
+        this.LoadRepeatedWandsRated();
     }
 
-    private void OnLoadEntriesWithoutTagClick(object obj1, EventArgs e1)
+    private void OnLoadRepeatedWandsUnratedClick(object obj1, EventArgs e1)
     {
-        this.LoadEntriesWithoutTag();
+        this.LoadRepeatedWandsUnrated();
     }
 
-    private void OnLoadUntaggedEntriesClick(object obj1, EventArgs e1)
+    private void OnLoadWandSetRepeatedWandsUnratedClick(object obj1, EventArgs e1)
     {
-        this.LoadUntaggedEntries();
+        this.LoadWandSetRepeatedWandsUnrated();
     }
 
-    private void OnLoadNonStaffEntriesClick(object obj1, EventArgs e1)
+    private void OnLoadWandSetRepeatedWandsRatedClick(object obj1, EventArgs e1)
     {
-        this.LoadNonStaffEntries();
+        this.LoadWandSetRepeatedWandsRated();
     }
 
-    private void ClearSelection3(object obj1, EventArgs e1)
+    private void OnCopyGroupedTextClick(object obj1, EventArgs e1)
     {
-        this.CopyAllToClipboard();
+        this.CopyGroupedToClipboard();
         foreach (ListViewItem listViewItem in this.itemList.Items)
         {
             listViewItem.Selected = false;

@@ -83,7 +83,7 @@ public class ItemBrowserTests
     {
         using (var browser = new Browser())
         {
-            MethodInfo reload = typeof(ItemBrowserForm).GetMethod("HandleReloadFilledClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            MethodInfo reload = typeof(ItemBrowserForm).GetMethod("HandleReloadNoSetLegendaryRatedClick", BindingFlags.NonPublic | BindingFlags.Instance);
             browser.Click("findItem");
             reload.Invoke(browser.Form, new object[] { null, EventArgs.Empty });
             reload.Invoke(browser.Form, new object[] { null, EventArgs.Empty });
