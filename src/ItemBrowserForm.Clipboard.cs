@@ -137,11 +137,11 @@ public sealed partial class ItemBrowserForm : Form
 
     void OnQuickFilterBoxKeyDown(object sender, KeyEventArgs e)
     {
-        if(e.KeyCode == Keys.Return && this.EntryBox.Text.Length > 0)
+        if(e.KeyCode == Keys.Return && this.quickFilterBox.Text.Length > 0)
         {
-            this.FilterItems(this.EntryBox.Text);
-            this.EntryBox.Text = string.Empty;
-            this.ItemMenu.Close();
+            this.FilterItems(this.quickFilterBox.Text);
+            this.quickFilterBox.Text = string.Empty;
+            this.quickFilterMenu.Close();
         }
     }
 
@@ -157,11 +157,11 @@ public sealed partial class ItemBrowserForm : Form
     {
         if(this.itemList.SelectedItems.Count == 1)
         {
-            this.SingleItemMenu.Visible = true;
+            this.copyPullCommandItem.Visible = true;
         }
         else
         {
-            this.SingleItemMenu.Visible = false;
+            this.copyPullCommandItem.Visible = false;
         }
         if(this.itemList.SelectedItems.Count == 0)
         {
@@ -282,7 +282,7 @@ public sealed partial class ItemBrowserForm : Form
                         StringLookup.cc(-1623456798),
                         '"',
                         StringLookup.cc(-1623442170),
-                        this.ColorToHex(this.PrimaryBox.BackColor),
+                        this.ColorToHex(this.legendaryColorBox.BackColor),
                         '"',
                         StringLookup.cc(-1623456868),
                         term.TrimEnd(new char[] { ',' }),
@@ -303,7 +303,7 @@ public sealed partial class ItemBrowserForm : Form
                 StringLookup.cc(-1623456798),
                 '"',
                 StringLookup.cc(-1623442170),
-                this.ColorToHex(this.FallbackBox.BackColor),
+                this.ColorToHex(this.setColorBox.BackColor),
                 '"',
                 StringLookup.cc(-1623456868),
                 text,
@@ -456,7 +456,7 @@ public sealed partial class ItemBrowserForm : Form
                             StringLookup.cc(-1623456900),
                             '"',
                             StringLookup.cc(-1623442170),
-                            this.ColorToHex(this.colorTextBox.BackColor),
+                            this.ColorToHex(this.ratingColorBox.BackColor),
                             '"',
                             StringLookup.cc(-1623456916),
                             subItems[14].Text,

@@ -22,32 +22,32 @@ public sealed partial class ItemBrowserForm : Form
   private void OnArmorFilterClick(object sender, EventArgs e)
   {
     RemoveSelectedOutsideCategory(ObjectClass.Armor.ToString());
-    contextMenu2.Close();
+    filterCategoryMenu.Close();
   }
   private void OnMeleeFilterClick(object sender, EventArgs e)
   {
     RemoveSelectedOutsideCategory(ObjectClass.MeleeWeapon.ToString());
-    contextMenu2.Close();
+    filterCategoryMenu.Close();
   }
   private void OnMissileFilterClick(object sender, EventArgs e)
   {
     RemoveSelectedOutsideCategory(ObjectClass.MissileWeapon.ToString());
-    contextMenu2.Close();
+    filterCategoryMenu.Close();
   }
   private void OnWandFilterClick(object sender, EventArgs e)
   {
     RemoveSelectedOutsideCategory(ObjectClass.WandStaffOrb.ToString());
-    contextMenu2.Close();
+    filterCategoryMenu.Close();
   }
   private void OnJewelryFilterClick(object sender, EventArgs e)
   {
     RemoveSelectedOutsideCategory(ObjectClass.Jewelry.ToString());
-    contextMenu2.Close();
+    filterCategoryMenu.Close();
   }
   private void OnClothingFilterClick(object sender, EventArgs e)
   {
     RemoveSelectedOutsideCategory(ObjectClass.Clothing.ToString());
-    contextMenu2.Close();
+    filterCategoryMenu.Close();
   }
 
   private void OnShowSelectedDetails(object sender, EventArgs e)
@@ -535,15 +535,15 @@ public sealed partial class ItemBrowserForm : Form
   }
   private void OnToggleSortHeader(object sender, EventArgs e)
   {
-    if (exitItem.Checked)
+    if (headerItem.Checked)
     {
       itemList.HeaderStyle = ColumnHeaderStyle.None;
-      exitItem.Checked = false;
+      headerItem.Checked = false;
     }
     else
     {
       itemList.HeaderStyle = ColumnHeaderStyle.Clickable;
-      exitItem.Checked = true;
+      headerItem.Checked = true;
     }
   }
   private void OnSettingsItemClick(object sender, EventArgs e)

@@ -17,7 +17,7 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 		this.missileLines.Clear();
 		this.meleeLines.Clear();
 		this.jewelryLines.Clear();
-		this.ignoredItems.Clear();
+		this.wandLines.Clear();
 		this.clothingLines.Clear();
 		if (this.itemList.SelectedItems.Count > 0)
 		{
@@ -150,9 +150,9 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 					}
 					else if (category == ObjectClass.WandStaffOrb.ToString())
 					{
-						if (!this.ignoredItems.Contains(item))
+						if (!this.wandLines.Contains(item))
 						{
-							this.ignoredItems.Add(item);
+							this.wandLines.Add(item);
 						}
 					}
 					else if (category == ObjectClass.Jewelry.ToString() && !this.jewelryLines.Contains(item))
@@ -175,7 +175,7 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 		text = text + this.FormatSection(this.armorLines, StringLookup.cc(-1623444500)) + Environment.NewLine;
 		text = text + this.FormatSection(this.missileLines, StringLookup.cc(-1623449328)) + Environment.NewLine;
 		text = text + this.FormatSection(this.meleeLines, StringLookup.cc(-1623444548)) + Environment.NewLine;
-		text = text + this.FormatSection(this.ignoredItems, StringLookup.cc(-1623455828)) + Environment.NewLine;
+		text = text + this.FormatSection(this.wandLines, StringLookup.cc(-1623455828)) + Environment.NewLine;
 		text = text + this.FormatSection(this.jewelryLines, StringLookup.cc(-1623444676)) + Environment.NewLine;
 		text = text + this.FormatSection(this.clothingLines, StringLookup.cc(-1623444786)) + Environment.NewLine;
 		this.saveDialog.Filter = " CSV (*.csv) | *.csv";
@@ -292,37 +292,37 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 	private void FilterArmorAndClose(object @object, EventArgs eventArgs)
 	{
 		this.RemoveOutsideCategory(ObjectClass.Armor.ToString());
-		this.contextMenu2.Close();
+		this.filterCategoryMenu.Close();
 	}
 
 	private void FilterMeleeAndClose(object @object, EventArgs eventArgs)
 	{
 		this.RemoveOutsideCategory(ObjectClass.MeleeWeapon.ToString());
-		this.contextMenu2.Close();
+		this.filterCategoryMenu.Close();
 	}
 
 	private void FilterMissileAndClose(object @object, EventArgs eventArgs)
 	{
 		this.RemoveOutsideCategory(ObjectClass.MissileWeapon.ToString());
-		this.contextMenu2.Close();
+		this.filterCategoryMenu.Close();
 	}
 
 	private void FilterWandAndClose(object @object, EventArgs eventArgs)
 	{
 		this.RemoveOutsideCategory(ObjectClass.WandStaffOrb.ToString());
-		this.contextMenu2.Close();
+		this.filterCategoryMenu.Close();
 	}
 
 	private void FilterJewelryAndClose(object @object, EventArgs eventArgs)
 	{
 		this.RemoveOutsideCategory(ObjectClass.Jewelry.ToString());
-		this.contextMenu2.Close();
+		this.filterCategoryMenu.Close();
 	}
 
 	private void FilterClothingAndClose(object @object, EventArgs eventArgs)
 	{
 		this.RemoveOutsideCategory(ObjectClass.Clothing.ToString());
-		this.contextMenu2.Close();
+		this.filterCategoryMenu.Close();
 	}
 
 	private void FilterArmor(object @object, EventArgs eventArgs)
@@ -369,7 +369,7 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 		DialogResult dialogResult = colorDialog.ShowDialog(this.contextMenu);
 		if (dialogResult == DialogResult.OK)
 		{
-			this.FallbackBox.BackColor = colorDialog.Color;
+			this.setColorBox.BackColor = colorDialog.Color;
 		}
 	}
 
@@ -384,7 +384,7 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 		DialogResult dialogResult = colorDialog.ShowDialog(this.contextMenu);
 		if (dialogResult == DialogResult.OK)
 		{
-			this.PrimaryBox.BackColor = colorDialog.Color;
+			this.legendaryColorBox.BackColor = colorDialog.Color;
 		}
 	}
 
@@ -394,16 +394,16 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 		DialogResult dialogResult = colorDialog.ShowDialog(this.contextMenu);
 		if (dialogResult == DialogResult.OK)
 		{
-			this.colorTextBox.BackColor = colorDialog.Color;
+			this.ratingColorBox.BackColor = colorDialog.Color;
 		}
 	}
 
 	private void SaveSettings(object @object, FormClosingEventArgs formClosingEventArgs)
 	{
-		ReadInv.Properties.Settings.Default.SetColor = this.ColorToHex(this.FallbackBox.BackColor);
-		ReadInv.Properties.Settings.Default.LegendaryColor = this.ColorToHex(this.PrimaryBox.BackColor);
-		ReadInv.Properties.Settings.Default.RatingColor = this.ColorToHex(this.colorTextBox.BackColor);
-		ReadInv.Properties.Settings.Default.HeaderSetting = this.exitItem.Checked;
+		ReadInv.Properties.Settings.Default.SetColor = this.ColorToHex(this.setColorBox.BackColor);
+		ReadInv.Properties.Settings.Default.LegendaryColor = this.ColorToHex(this.legendaryColorBox.BackColor);
+		ReadInv.Properties.Settings.Default.RatingColor = this.ColorToHex(this.ratingColorBox.BackColor);
+		ReadInv.Properties.Settings.Default.HeaderSetting = this.headerItem.Checked;
 		ReadInv.Properties.Settings.Default.Save();
 	}
 

@@ -9,8 +9,8 @@ public sealed partial class ItemBrowserForm : Form
     {
         this.components = new System.ComponentModel.Container();
         ComponentResourceManager resources = new ComponentResourceManager(typeof(ItemBrowserForm));
-        this.contentBox = new System.Windows.Forms.RichTextBox();
-        this.actionButton = new System.Windows.Forms.Button();
+        this.searchBox = new System.Windows.Forms.RichTextBox();
+        this.searchButton = new System.Windows.Forms.Button();
         this.itemList = new System.Windows.Forms.ListView();
         this.nameColumn = new System.Windows.Forms.ColumnHeader();
         this.sizeColumn = new System.Windows.Forms.ColumnHeader();
@@ -68,13 +68,13 @@ public sealed partial class ItemBrowserForm : Form
         this.importItem = new System.Windows.Forms.ToolStripMenuItem();
         this.highlightItem = new System.Windows.Forms.ToolStripMenuItem();
         this.underlineItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.FallbackBox = new System.Windows.Forms.ToolStripTextBox();
+        this.setColorBox = new System.Windows.Forms.ToolStripTextBox();
         this.boldItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.PrimaryBox = new System.Windows.Forms.ToolStripTextBox();
+        this.legendaryColorBox = new System.Windows.Forms.ToolStripTextBox();
         this.italicItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.colorTextBox = new System.Windows.Forms.ToolStripTextBox();
+        this.ratingColorBox = new System.Windows.Forms.ToolStripTextBox();
         this.pinItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.SingleItemMenu = new System.Windows.Forms.ToolStripMenuItem();
+        this.copyPullCommandItem = new System.Windows.Forms.ToolStripMenuItem();
         this.pasteItem = new System.Windows.Forms.ToolStripMenuItem();
         this.undoItem = new System.Windows.Forms.ToolStripMenuItem();
         this.redoItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -91,18 +91,18 @@ public sealed partial class ItemBrowserForm : Form
         this.favoriteItem = new System.Windows.Forms.ToolStripMenuItem();
         this.expandItem = new System.Windows.Forms.ToolStripMenuItem();
         this.listMenuSeparator = new System.Windows.Forms.ToolStripSeparator();
-        this.exitItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.headerItem = new System.Windows.Forms.ToolStripMenuItem();
         this.unpinItem = new System.Windows.Forms.ToolStripMenuItem();
         this.lockItem = new System.Windows.Forms.ToolStripMenuItem();
         this.copyItem = new System.Windows.Forms.ToolStripMenuItem();
         this.deleteItem = new System.Windows.Forms.ToolStripMenuItem();
         this.helpItem = new System.Windows.Forms.ToolStripMenuItem();
         this.aboutItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.ItemMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+        this.quickFilterMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
         this.searchFilterBox = new System.Windows.Forms.ToolStripTextBox();
-        this.EntryBox = new System.Windows.Forms.ToolStripTextBox();
+        this.quickFilterBox = new System.Windows.Forms.ToolStripTextBox();
         this.searchItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.contextMenu2 = new System.Windows.Forms.ContextMenuStrip(this.components);
+        this.filterCategoryMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
         this.sortKeyBox = new System.Windows.Forms.ToolStripTextBox();
         this.ascendingItem = new System.Windows.Forms.ToolStripMenuItem();
         this.descendingItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -129,30 +129,30 @@ public sealed partial class ItemBrowserForm : Form
         this.menuSeparator = new System.Windows.Forms.ToolStripSeparator();
         this.settingsItem = new System.Windows.Forms.ToolStripMenuItem();
         this.contextMenu.SuspendLayout();
-        this.ItemMenu.SuspendLayout();
-        this.contextMenu2.SuspendLayout();
+        this.quickFilterMenu.SuspendLayout();
+        this.filterCategoryMenu.SuspendLayout();
         this.emptyListMenu.SuspendLayout();
         this.SuspendLayout();
-        this.contentBox.DetectUrls = false;
-        this.contentBox.Dock = System.Windows.Forms.DockStyle.Top;
-        this.contentBox.Font = new Font(StringLookup.cc(-1623446085), 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.contentBox.Location = new System.Drawing.Point(0, 0);
-        this.contentBox.Multiline = false;
-        this.contentBox.Name = StringLookup.cc(-1623446112);
-        this.contentBox.ScrollBars = System.Windows.Forms.RichTextBoxScrollBars.None;
-        this.contentBox.Size = new System.Drawing.Size(1338, 36);
-        this.contentBox.TabIndex = 0;
-        this.contentBox.Text = "";
-        this.contentBox.TextChanged += new System.EventHandler(this.OnSearchBoxTextChanged);
-        this.actionButton.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
+        this.searchBox.DetectUrls = false;
+        this.searchBox.Dock = System.Windows.Forms.DockStyle.Top;
+        this.searchBox.Font = new Font(StringLookup.cc(-1623446085), 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.searchBox.Location = new System.Drawing.Point(0, 0);
+        this.searchBox.Multiline = false;
+        this.searchBox.Name = StringLookup.cc(-1623446112);
+        this.searchBox.ScrollBars = System.Windows.Forms.RichTextBoxScrollBars.None;
+        this.searchBox.Size = new System.Drawing.Size(1338, 36);
+        this.searchBox.TabIndex = 0;
+        this.searchBox.Text = "";
+        this.searchBox.TextChanged += new System.EventHandler(this.OnSearchBoxTextChanged);
+        this.searchButton.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
         | System.Windows.Forms.AnchorStyles.Right)));
-        this.actionButton.Location = new System.Drawing.Point(0, 586);
-        this.actionButton.Name = StringLookup.cc(-1623446185);
-        this.actionButton.Size = new System.Drawing.Size(1187, 20);
-        this.actionButton.TabIndex = 1;
-        this.actionButton.Text = StringLookup.cc(-1623446201);
-        this.actionButton.UseVisualStyleBackColor = true;
-        this.actionButton.Click += new System.EventHandler(this.OnSearchButtonClick);
+        this.searchButton.Location = new System.Drawing.Point(0, 586);
+        this.searchButton.Name = StringLookup.cc(-1623446185);
+        this.searchButton.Size = new System.Drawing.Size(1187, 20);
+        this.searchButton.TabIndex = 1;
+        this.searchButton.Text = StringLookup.cc(-1623446201);
+        this.searchButton.UseVisualStyleBackColor = true;
+        this.searchButton.Click += new System.EventHandler(this.OnSearchButtonClick);
         this.itemList.Alignment = System.Windows.Forms.ListViewAlignment.SnapToGrid;
         this.itemList.AllowColumnReorder = true;
         this.itemList.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
@@ -244,12 +244,12 @@ public sealed partial class ItemBrowserForm : Form
         this.exportItem,
         this.importItem,
         this.pinItem,
-        this.SingleItemMenu,
+        this.copyPullCommandItem,
         this.pasteItem,
         this.undoItem,
         this.expandItem,
         this.listMenuSeparator,
-        this.exitItem,
+        this.headerItem,
         this.unpinItem,
         this.lockItem,
         this.copyItem,
@@ -437,43 +437,43 @@ public sealed partial class ItemBrowserForm : Form
         this.highlightItem.Size = new System.Drawing.Size(108, 22);
         this.highlightItem.Text = StringLookup.cc(-1623443795);
         this.underlineItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.FallbackBox});
+        this.setColorBox});
         this.underlineItem.Name = StringLookup.cc(-1623443880);
         this.underlineItem.Size = new System.Drawing.Size(156, 22);
         this.underlineItem.Text = StringLookup.cc(-1623446226);
         this.underlineItem.Click += new System.EventHandler(this.PickSetColor);
-        this.FallbackBox.BackColor = System.Drawing.Color.Red;
-        this.FallbackBox.Enabled = false;
-        this.FallbackBox.Name = StringLookup.cc(-1623443899);
-        this.FallbackBox.Size = new System.Drawing.Size(100, 23);
+        this.setColorBox.BackColor = System.Drawing.Color.Red;
+        this.setColorBox.Enabled = false;
+        this.setColorBox.Name = StringLookup.cc(-1623443899);
+        this.setColorBox.Size = new System.Drawing.Size(100, 23);
         this.boldItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.PrimaryBox});
+        this.legendaryColorBox});
         this.boldItem.Name = StringLookup.cc(-1623443862);
         this.boldItem.Size = new System.Drawing.Size(156, 22);
         this.boldItem.Text = StringLookup.cc(-1623443955);
         this.boldItem.Click += new System.EventHandler(this.PickLegendaryColor);
-        this.PrimaryBox.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(102)))), ((int)(((byte)(204)))));
-        this.PrimaryBox.Enabled = false;
-        this.PrimaryBox.Name = StringLookup.cc(-1623443920);
-        this.PrimaryBox.Size = new System.Drawing.Size(100, 23);
+        this.legendaryColorBox.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(102)))), ((int)(((byte)(204)))));
+        this.legendaryColorBox.Enabled = false;
+        this.legendaryColorBox.Name = StringLookup.cc(-1623443920);
+        this.legendaryColorBox.Size = new System.Drawing.Size(100, 23);
         this.italicItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.colorTextBox});
+        this.ratingColorBox});
         this.italicItem.Name = StringLookup.cc(-1623444001);
         this.italicItem.Size = new System.Drawing.Size(156, 22);
         this.italicItem.Text = StringLookup.cc(-1623443975);
         this.italicItem.Click += new System.EventHandler(this.PickRatingColor);
-        this.colorTextBox.BackColor = System.Drawing.Color.Green;
-        this.colorTextBox.Enabled = false;
-        this.colorTextBox.Name = StringLookup.cc(-1623443980);
-        this.colorTextBox.Size = new System.Drawing.Size(100, 23);
+        this.ratingColorBox.BackColor = System.Drawing.Color.Green;
+        this.ratingColorBox.Enabled = false;
+        this.ratingColorBox.Name = StringLookup.cc(-1623443980);
+        this.ratingColorBox.Size = new System.Drawing.Size(100, 23);
         this.pinItem.Name = StringLookup.cc(-1623444066);
         this.pinItem.Size = new System.Drawing.Size(216, 22);
         this.pinItem.Text = StringLookup.cc(-1623444092);
         this.pinItem.Click += new System.EventHandler(this.OnCopyGroupedTextClick);
-        this.SingleItemMenu.Name = StringLookup.cc(-1623444052);
-        this.SingleItemMenu.Size = new System.Drawing.Size(216, 22);
-        this.SingleItemMenu.Text = StringLookup.cc(-1623444157);
-        this.SingleItemMenu.Click += new System.EventHandler(this.OnCopyPullCommandClick);
+        this.copyPullCommandItem.Name = StringLookup.cc(-1623444052);
+        this.copyPullCommandItem.Size = new System.Drawing.Size(216, 22);
+        this.copyPullCommandItem.Text = StringLookup.cc(-1623444157);
+        this.copyPullCommandItem.Click += new System.EventHandler(this.OnCopyPullCommandClick);
         this.pasteItem.Name = StringLookup.cc(-1623444099);
         this.pasteItem.Size = new System.Drawing.Size(216, 22);
         this.pasteItem.Text = StringLookup.cc(-1623444200);
@@ -550,13 +550,13 @@ public sealed partial class ItemBrowserForm : Form
         this.expandItem.Click += new System.EventHandler(this.OnShowSelectedDetails);
         this.listMenuSeparator.Name = StringLookup.cc(-1623442832);
         this.listMenuSeparator.Size = new System.Drawing.Size(213, 6);
-        this.exitItem.Checked = true;
-        this.exitItem.CheckState = System.Windows.Forms.CheckState.Checked;
-        this.exitItem.Name = StringLookup.cc(-1623442914);
-        this.exitItem.Size = new System.Drawing.Size(216, 22);
-        this.exitItem.Text = StringLookup.cc(-1623442940);
-        this.exitItem.CheckedChanged += new System.EventHandler(this.OnHeaderCheckedChanged);
-        this.exitItem.Click += new System.EventHandler(this.OnToggleSortHeader);
+        this.headerItem.Checked = true;
+        this.headerItem.CheckState = System.Windows.Forms.CheckState.Checked;
+        this.headerItem.Name = StringLookup.cc(-1623442914);
+        this.headerItem.Size = new System.Drawing.Size(216, 22);
+        this.headerItem.Text = StringLookup.cc(-1623442940);
+        this.headerItem.CheckedChanged += new System.EventHandler(this.OnHeaderCheckedChanged);
+        this.headerItem.Click += new System.EventHandler(this.OnToggleSortHeader);
         this.unpinItem.Name = StringLookup.cc(-1623442889);
         this.unpinItem.Size = new System.Drawing.Size(216, 22);
         this.unpinItem.Text = StringLookup.cc(-1623442982);
@@ -582,14 +582,14 @@ public sealed partial class ItemBrowserForm : Form
         this.aboutItem.Size = new System.Drawing.Size(91, 22);
         this.aboutItem.Text = StringLookup.cc(-1623443196);
         this.aboutItem.Click += new System.EventHandler(this.OnDisableSortHeader);
-        this.ItemMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+        this.quickFilterMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
         this.searchFilterBox,
-        this.EntryBox,
+        this.quickFilterBox,
         this.searchItem});
-        this.ItemMenu.Name = StringLookup.cc(-1623443150);
-        this.ItemMenu.RenderMode = System.Windows.Forms.ToolStripRenderMode.Professional;
-        this.ItemMenu.Size = new System.Drawing.Size(161, 73);
-        this.ItemMenu.Opening += new System.ComponentModel.CancelEventHandler(this.OnQuickFilterMenuOpening);
+        this.quickFilterMenu.Name = StringLookup.cc(-1623443150);
+        this.quickFilterMenu.RenderMode = System.Windows.Forms.ToolStripRenderMode.Professional;
+        this.quickFilterMenu.Size = new System.Drawing.Size(161, 73);
+        this.quickFilterMenu.Opening += new System.ComponentModel.CancelEventHandler(this.OnQuickFilterMenuOpening);
         this.searchFilterBox.BackColor = System.Drawing.Color.White;
         this.searchFilterBox.BorderStyle = System.Windows.Forms.BorderStyle.None;
         this.searchFilterBox.Enabled = false;
@@ -600,13 +600,13 @@ public sealed partial class ItemBrowserForm : Form
         this.searchFilterBox.Text = StringLookup.cc(-1623443215);
         this.searchFilterBox.TextBoxTextAlign = System.Windows.Forms.HorizontalAlignment.Center;
         this.searchFilterBox.Click += new System.EventHandler(this.OnSearchFilterBoxClick);
-        this.EntryBox.Name = StringLookup.cc(-1623443150);
-        this.EntryBox.Size = new System.Drawing.Size(100, 23);
-        this.EntryBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnQuickFilterBoxKeyDown);
-        this.EntryBox.Click += new System.EventHandler(this.OnQuickFilterBoxClick);
+        this.quickFilterBox.Name = StringLookup.cc(-1623443150);
+        this.quickFilterBox.Size = new System.Drawing.Size(100, 23);
+        this.quickFilterBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnQuickFilterBoxKeyDown);
+        this.quickFilterBox.Click += new System.EventHandler(this.OnQuickFilterBoxClick);
         this.searchItem.Name = StringLookup.cc(-1623443220);
         this.searchItem.Size = new System.Drawing.Size(160, 22);
-        this.contextMenu2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+        this.filterCategoryMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
         this.sortKeyBox,
         this.ascendingItem,
         this.descendingItem,
@@ -614,10 +614,10 @@ public sealed partial class ItemBrowserForm : Form
         this.sortBySizeItem,
         this.sortByDateItem,
         this.sortByTypeItem});
-        this.contextMenu2.Name = StringLookup.cc(-1623443150);
-        this.contextMenu2.RenderMode = System.Windows.Forms.ToolStripRenderMode.Professional;
-        this.contextMenu2.Size = new System.Drawing.Size(161, 158);
-        this.contextMenu2.Opening += new System.ComponentModel.CancelEventHandler(this.OnFilterCategoryMenuOpening);
+        this.filterCategoryMenu.Name = StringLookup.cc(-1623443150);
+        this.filterCategoryMenu.RenderMode = System.Windows.Forms.ToolStripRenderMode.Professional;
+        this.filterCategoryMenu.Size = new System.Drawing.Size(161, 158);
+        this.filterCategoryMenu.Opening += new System.ComponentModel.CancelEventHandler(this.OnFilterCategoryMenuOpening);
         this.sortKeyBox.BackColor = System.Drawing.Color.White;
         this.sortKeyBox.BorderStyle = System.Windows.Forms.BorderStyle.None;
         this.sortKeyBox.Enabled = false;
@@ -725,18 +725,18 @@ public sealed partial class ItemBrowserForm : Form
         this.ClientSize = new System.Drawing.Size(1338, 611);
         this.Controls.Add(this.IncludeCheckBox);
         this.Controls.Add(this.itemList);
-        this.Controls.Add(this.actionButton);
-        this.Controls.Add(this.contentBox);
+        this.Controls.Add(this.searchButton);
+        this.Controls.Add(this.searchBox);
         this.Icon = ((System.Drawing.Icon)(resources.GetObject(StringLookup.cc(-1623441911))));
         this.Name = StringLookup.cc(-1623441864);
         this.Text = StringLookup.cc(-1623441864);
         this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SaveSettings);
         this.Load += new System.EventHandler(this.ApplySettings);
         this.contextMenu.ResumeLayout(false);
-        this.ItemMenu.ResumeLayout(false);
-        this.ItemMenu.PerformLayout();
-        this.contextMenu2.ResumeLayout(false);
-        this.contextMenu2.PerformLayout();
+        this.quickFilterMenu.ResumeLayout(false);
+        this.quickFilterMenu.PerformLayout();
+        this.filterCategoryMenu.ResumeLayout(false);
+        this.filterCategoryMenu.PerformLayout();
         this.emptyListMenu.ResumeLayout(false);
         this.ResumeLayout(false);
         this.PerformLayout();

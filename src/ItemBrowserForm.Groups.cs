@@ -98,7 +98,7 @@ public sealed partial class ItemBrowserForm : Form
                         StringLookup.cc(-1623456900),
                         '"',
                         StringLookup.cc(-1623442170),
-                        ColorToHex(this.colorTextBox.BackColor),
+                        ColorToHex(this.ratingColorBox.BackColor),
                         '"',
                         StringLookup.cc(-1623456916),
                         subItems[0x0E].Text,
@@ -166,11 +166,11 @@ public sealed partial class ItemBrowserForm : Form
 	public void CollectSelectedItems()
 	{
 		this.Groups.Clear();
-		this.gemmedEntries.Clear();
-		this.plainEntries.Clear();
-		this.dateMap.Clear();
-		this.accessoryEntries.Clear();
-		this.pathMap.Clear();
+		this.ratedSetEntries.Clear();
+		this.unratedSetEntries.Clear();
+		this.otherEntries.Clear();
+		this.cantripEntries.Clear();
+		this.wearableEntries.Clear();
 		foreach (ListViewItem listViewItem in this.itemList.SelectedItems)
 		{
 			ListViewItem.ListViewSubItemCollection subItems = listViewItem.SubItems;
@@ -257,7 +257,7 @@ public sealed partial class ItemBrowserForm : Form
                         StringLookup.cc(-1623456900),
                         '"',
                         StringLookup.cc(-1623442170),
-                        ColorToHex(this.colorTextBox.BackColor),
+                        ColorToHex(this.ratingColorBox.BackColor),
                         '"',
                         StringLookup.cc(-1623456916),
                         subItems[0x0E].Text,
@@ -289,56 +289,56 @@ public sealed partial class ItemBrowserForm : Form
 				{
 					if (text11.ToLower().Contains(StringLookup.cc(-1623457142)))
 					{
-						if (!this.gemmedEntries.ContainsKey(text23))
+						if (!this.ratedSetEntries.ContainsKey(text23))
 						{
-							this.gemmedEntries.Add(text23, StringLookup.cc(-1623457502));
+							this.ratedSetEntries.Add(text23, StringLookup.cc(-1623457502));
 						}
 					}
 					else if (text11.ToLower().Contains(StringLookup.cc(-1623457040)))
 					{
-						if (!this.gemmedEntries.ContainsKey(text23))
+						if (!this.ratedSetEntries.ContainsKey(text23))
 						{
-							this.gemmedEntries.Add(text23, StringLookup.cc(-1623447652));
+							this.ratedSetEntries.Add(text23, StringLookup.cc(-1623447652));
 						}
 					}
 					else if (text11.ToLower().Contains(StringLookup.cc(-1623457106)))
 					{
-						if (!this.gemmedEntries.ContainsKey(text23))
+						if (!this.ratedSetEntries.ContainsKey(text23))
 						{
-							this.gemmedEntries.Add(text23, StringLookup.cc(-1623447625));
+							this.ratedSetEntries.Add(text23, StringLookup.cc(-1623447625));
 						}
 					}
-					else if (!this.gemmedEntries.ContainsKey(text23))
+					else if (!this.ratedSetEntries.ContainsKey(text23))
 					{
-						this.gemmedEntries.Add(text23, StringLookup.cc(-1623457577));
+						this.ratedSetEntries.Add(text23, StringLookup.cc(-1623457577));
 					}
 				}
 				else if (!text11.ToLower().Contains(StringLookup.cc(-1623457012)) & text11.ToLower() != string.Empty & text10.ToLower().Contains(StringLookup.cc(-1623456827)) & text16 == string.Empty)
 				{
 					if (text11.ToLower().Contains(StringLookup.cc(-1623457142)))
 					{
-						if (!this.plainEntries.ContainsKey(text23))
+						if (!this.unratedSetEntries.ContainsKey(text23))
 						{
-							this.plainEntries.Add(text23, StringLookup.cc(-1623457502));
+							this.unratedSetEntries.Add(text23, StringLookup.cc(-1623457502));
 						}
 					}
 					else if (text11.ToLower().Contains(StringLookup.cc(-1623457040)))
 					{
-						if (!this.plainEntries.ContainsKey(text23))
+						if (!this.unratedSetEntries.ContainsKey(text23))
 						{
-							this.plainEntries.Add(text23, StringLookup.cc(-1623447652));
+							this.unratedSetEntries.Add(text23, StringLookup.cc(-1623447652));
 						}
 					}
 					else if (text11.ToLower().Contains(StringLookup.cc(-1623457106)))
 					{
-						if (!this.plainEntries.ContainsKey(text23))
+						if (!this.unratedSetEntries.ContainsKey(text23))
 						{
-							this.plainEntries.Add(text23, StringLookup.cc(-1623447625));
+							this.unratedSetEntries.Add(text23, StringLookup.cc(-1623447625));
 						}
 					}
-					else if (!this.plainEntries.ContainsKey(text23))
+					else if (!this.unratedSetEntries.ContainsKey(text23))
 					{
-						this.plainEntries.Add(text23, StringLookup.cc(-1623457577));
+						this.unratedSetEntries.Add(text23, StringLookup.cc(-1623457577));
 					}
 				}
 				else if (text11.ToLower().Contains(StringLookup.cc(-1623457012)) |
@@ -351,44 +351,44 @@ public sealed partial class ItemBrowserForm : Form
 				{
 					if (text10.ToLower().Contains(StringLookup.cc(-1623457220)))
 					{
-						if (!this.accessoryEntries.ContainsKey(text23))
+						if (!this.cantripEntries.ContainsKey(text23))
 						{
-							this.accessoryEntries.Add(text23, StringLookup.cc(-1623457555));
+							this.cantripEntries.Add(text23, StringLookup.cc(-1623457555));
 						}
 					}
 					else if (text10.ToLower().Contains(StringLookup.cc(-1623457281)))
 					{
-						if (!this.accessoryEntries.ContainsKey(text23))
+						if (!this.cantripEntries.ContainsKey(text23))
 						{
-							this.accessoryEntries.Add(text23, StringLookup.cc(-1623457649));
+							this.cantripEntries.Add(text23, StringLookup.cc(-1623457649));
 						}
 					}
 					else if (text10.ToLower().Contains(StringLookup.cc(-1623457440)))
 					{
-						if (!this.accessoryEntries.ContainsKey(text23))
+						if (!this.cantripEntries.ContainsKey(text23))
 						{
-							this.accessoryEntries.Add(text23, StringLookup.cc(-1623457622));
+							this.cantripEntries.Add(text23, StringLookup.cc(-1623457622));
 						}
 					}
 					else if (text10.ToLower().Contains(StringLookup.cc(-1623457594)))
 					{
-						if (!this.accessoryEntries.ContainsKey(text23))
+						if (!this.cantripEntries.ContainsKey(text23))
 						{
-							this.accessoryEntries.Add(text23, StringLookup.cc(-1623457710));
+							this.cantripEntries.Add(text23, StringLookup.cc(-1623457710));
 						}
 					}
 					else if (text10.ToLower().Contains(StringLookup.cc(-1623457404)))
 					{
-						if (!this.accessoryEntries.ContainsKey(text23))
+						if (!this.cantripEntries.ContainsKey(text23))
 						{
-							this.accessoryEntries.Add(text23, StringLookup.cc(-1623457671));
+							this.cantripEntries.Add(text23, StringLookup.cc(-1623457671));
 						}
 					}
 					else if (text10.ToLower().Contains(StringLookup.cc(-1623457463)))
 					{
-						if (!this.accessoryEntries.ContainsKey(text23))
+						if (!this.cantripEntries.ContainsKey(text23))
 						{
-							this.accessoryEntries.Add(text23, StringLookup.cc(-1623457696));
+							this.cantripEntries.Add(text23, StringLookup.cc(-1623457696));
 						}
 					}
 				}
@@ -402,23 +402,23 @@ public sealed partial class ItemBrowserForm : Form
 					{
 						if (objectClass == ItemBrowserForm.ObjectClass.Armor)
 						{
-							if (!this.pathMap.ContainsKey(text23))
+							if (!this.wearableEntries.ContainsKey(text23))
 							{
-								this.pathMap.Add(text23, StringLookup.cc(-1623444500));
+								this.wearableEntries.Add(text23, StringLookup.cc(-1623444500));
 							}
 						}
 						else if (objectClass == ItemBrowserForm.ObjectClass.Jewelry)
 						{
-							if (!this.pathMap.ContainsKey(text23))
+							if (!this.wearableEntries.ContainsKey(text23))
 							{
-								this.pathMap.Add(text23, StringLookup.cc(-1623444676));
+								this.wearableEntries.Add(text23, StringLookup.cc(-1623444676));
 							}
 						}
 						else if (objectClass == ItemBrowserForm.ObjectClass.Clothing)
 						{
-							if (!this.pathMap.ContainsKey(text23))
+							if (!this.wearableEntries.ContainsKey(text23))
 							{
-								this.pathMap.Add(text23, StringLookup.cc(-1623444786));
+								this.wearableEntries.Add(text23, StringLookup.cc(-1623444786));
 							}
 						}
 					}
@@ -507,11 +507,11 @@ public sealed partial class ItemBrowserForm : Form
 		this.Seen.Clear();
 		this.Emitted.Clear();
 		string text = string.Empty;
-		text += this.FormatGroups(this.gemmedEntries, StringLookup.cc(-1623457072));
-		text += this.FormatGroups(this.plainEntries, StringLookup.cc(-1623457176));
-		text += this.FormatGroups(this.dateMap, StringLookup.cc(-1623457772));
-		text += this.FormatGroups(this.accessoryEntries, StringLookup.cc(-1623457743));
-		text += this.FormatGroups(this.pathMap, StringLookup.cc(-1623457481));
+		text += this.FormatGroups(this.ratedSetEntries, StringLookup.cc(-1623457072));
+		text += this.FormatGroups(this.unratedSetEntries, StringLookup.cc(-1623457176));
+		text += this.FormatGroups(this.otherEntries, StringLookup.cc(-1623457772));
+		text += this.FormatGroups(this.cantripEntries, StringLookup.cc(-1623457743));
+		text += this.FormatGroups(this.wearableEntries, StringLookup.cc(-1623457481));
 		if (text != string.Empty)
 		{
 			Clipboard.SetText(text);

@@ -7,45 +7,45 @@ public sealed partial class ItemBrowserForm : Form
 	private int CountRatedSetItems()
 	{
 		this.CollectSelectedItems();
-		return this.gemmedEntries.Count;
+		return this.ratedSetEntries.Count;
 	}
 
 	private string BuildRatedSetText()
 	{
 		this.CollectSelectedItems();
-		return this.FormatGroups(this.gemmedEntries, StringLookup.cc(-1623457072));
+		return this.FormatGroups(this.ratedSetEntries, StringLookup.cc(-1623457072));
 	}
 
 	// Set items with legendary spells and no ratings, reported by BuildUnratedSetText
 	private int CountUnratedSetItems()
 	{
 		this.CollectSelectedItems();
-		return this.plainEntries.Count;
+		return this.unratedSetEntries.Count;
 	}
 
 	private int CountCantripItems()
 	{
 		this.CollectSelectedItems();
-		return this.accessoryEntries.Count;
+		return this.cantripEntries.Count;
 	}
 
 	private int CountOtherItems()
 	{
 		this.CollectSelectedItems();
-		return this.dateMap.Count;
+		return this.otherEntries.Count;
 	}
 
 	private string BuildGroupedText()
 	{
 		this.CollectSelectedItems();
-		return this.FormatGroups(this.accessoryEntries, StringLookup.cc(-1623457743)) + this.FormatGroups(this.dateMap, StringLookup.cc(-1623457772));
+		return this.FormatGroups(this.cantripEntries, StringLookup.cc(-1623457743)) + this.FormatGroups(this.otherEntries, StringLookup.cc(-1623457772));
 	}
 
 	// Armor, jewelry and clothing, reported by BuildWearableReport
 	private int CountWearableItems()
 	{
 		this.CollectSelectedItems();
-		return this.pathMap.Count;
+		return this.wearableEntries.Count;
 	}
 
 	private int CountSelectedOfCategory(string word)

@@ -107,13 +107,13 @@ public sealed partial class ItemBrowserForm : Form
 
     private void ApplySettings(object sender, EventArgs e)
     {
-        FallbackBox.BackColor = ColorTranslator.FromHtml("#" + ReadInv.Properties.Settings.Default.SetColor);
-        PrimaryBox.BackColor = ColorTranslator.FromHtml("#" + ReadInv.Properties.Settings.Default.LegendaryColor);
-        colorTextBox.BackColor = ColorTranslator.FromHtml("#" + ReadInv.Properties.Settings.Default.RatingColor);
+        setColorBox.BackColor = ColorTranslator.FromHtml("#" + ReadInv.Properties.Settings.Default.SetColor);
+        legendaryColorBox.BackColor = ColorTranslator.FromHtml("#" + ReadInv.Properties.Settings.Default.LegendaryColor);
+        ratingColorBox.BackColor = ColorTranslator.FromHtml("#" + ReadInv.Properties.Settings.Default.RatingColor);
 
         itemList.MouseUp += new MouseEventHandler(ShowContextMenu);
         itemList.KeyPress += new KeyPressEventHandler(OnListKeyPress);
-        contentBox.KeyDown += OnSearchKeyDown;
+        searchBox.KeyDown += OnSearchKeyDown;
 
         itemList.ColumnClick += new ColumnClickEventHandler(SortByColumn);
         sorter = new ColumnSorter();
@@ -123,13 +123,13 @@ public sealed partial class ItemBrowserForm : Form
         if (!ReadInv.Properties.Settings.Default.HeaderSetting)
         {
             itemList.HeaderStyle = ColumnHeaderStyle.None;
-            exitItem.Checked = false;
+            headerItem.Checked = false;
             
         }
         else
         {
             itemList.HeaderStyle = ColumnHeaderStyle.Clickable;
-            exitItem.Checked = true;
+            headerItem.Checked = true;
         }
     }
     private void ShowContextMenu(object sender, MouseEventArgs e)
@@ -150,18 +150,18 @@ public sealed partial class ItemBrowserForm : Form
     }
     private void OnFindKeyDown(object sender, KeyEventArgs e)
     {
-        if (e.KeyCode == Keys.Return && EntryBox.Text.Length > 0)
+        if (e.KeyCode == Keys.Return && quickFilterBox.Text.Length > 0)
         {
-            FilterItems(EntryBox.Text);
-            contextMenu2.Close();
+            FilterItems(quickFilterBox.Text);
+            filterCategoryMenu.Close();
         }
     }
     private void OnShortcutKeyDown(object sender, KeyEventArgs e)
     {
         if (e.Control && e.KeyCode == Keys.F)//Search
         {
-            ItemMenu.Show(Control.MousePosition);
-            EntryBox.Focus();//Set focus to the searchbox
+            quickFilterMenu.Show(Control.MousePosition);
+            quickFilterBox.Focus();//Set focus to the searchbox
         }
         if (e.Control && e.KeyCode == Keys.A)//SelectAll
         {
@@ -202,7 +202,7 @@ public sealed partial class ItemBrowserForm : Form
     }
     private void OnSearchKeyDown(object sender, KeyEventArgs e)
     {
-        if ((e.KeyCode == Keys.Return && contentBox.Text.Length > 0) || (e.KeyCode == Keys.Return && contentBox.Text.Length == 0))
+        if ((e.KeyCode == Keys.Return && searchBox.Text.Length > 0) || (e.KeyCode == Keys.Return && searchBox.Text.Length == 0))
         {
             LoadItems();
             itemList.Focus();
@@ -262,13 +262,13 @@ public sealed partial class ItemBrowserForm : Form
 
                 foreach (XmlElement xNode in xDoc.DocumentElement.SelectNodes("Loot"))//--- XmlItems
                 {
-                    if (xNode.GetAttribute("name").ToLower().Contains(contentBox.Text.ToLower()) || xNode.GetAttribute("iconString").ToLower().Contains(contentBox.Text.ToLower()) ||
-                        xNode.GetAttribute("elementalDamageVsMonstersBonus").ToLower().Contains(contentBox.Text.ToLower()) || xNode.GetAttribute("spells").ToLower().Contains(contentBox.Text.ToLower()) ||
-                        xNode.GetAttribute("type").ToLower().Contains(contentBox.Text.ToLower()) || xNode.GetAttribute("value").ToLower().Contains(contentBox.Text.ToLower()) ||
-                        xNode.GetAttribute("imbued").ToLower().Contains(contentBox.Text.ToLower()) || xNode.GetAttribute("icon").ToLower().Contains(contentBox.Text.ToLower()) ||
-                        xNode.GetAttribute("workmanship").ToLower().Contains(contentBox.Text.ToLower()) || xNode.GetAttribute("burden").ToLower().Contains(contentBox.Text.ToLower()) ||
-                        GetLabelForCode(Convert.ToInt32(xNode.GetAttribute("value"))).ToLower().Contains(contentBox.Text.ToLower())
-                        || Path.GetFileNameWithoutExtension(xFile).ToLower().Contains(contentBox.Text.ToLower()) || xNode.GetAttribute("totalRating").ToLower().Contains(contentBox.Text.ToLower()))
+                    if (xNode.GetAttribute("name").ToLower().Contains(searchBox.Text.ToLower()) || xNode.GetAttribute("iconString").ToLower().Contains(searchBox.Text.ToLower()) ||
+                        xNode.GetAttribute("elementalDamageVsMonstersBonus").ToLower().Contains(searchBox.Text.ToLower()) || xNode.GetAttribute("spells").ToLower().Contains(searchBox.Text.ToLower()) ||
+                        xNode.GetAttribute("type").ToLower().Contains(searchBox.Text.ToLower()) || xNode.GetAttribute("value").ToLower().Contains(searchBox.Text.ToLower()) ||
+                        xNode.GetAttribute("imbued").ToLower().Contains(searchBox.Text.ToLower()) || xNode.GetAttribute("icon").ToLower().Contains(searchBox.Text.ToLower()) ||
+                        xNode.GetAttribute("workmanship").ToLower().Contains(searchBox.Text.ToLower()) || xNode.GetAttribute("burden").ToLower().Contains(searchBox.Text.ToLower()) ||
+                        GetLabelForCode(Convert.ToInt32(xNode.GetAttribute("value"))).ToLower().Contains(searchBox.Text.ToLower())
+                        || Path.GetFileNameWithoutExtension(xFile).ToLower().Contains(searchBox.Text.ToLower()) || xNode.GetAttribute("totalRating").ToLower().Contains(searchBox.Text.ToLower()))
                     {
                         if (GetLabelForCode(Convert.ToInt32(xNode.GetAttribute("value"))) != string.Empty)
                         {

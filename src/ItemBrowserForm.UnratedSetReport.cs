@@ -89,7 +89,7 @@ public sealed partial class ItemBrowserForm : Form
 					}
 					else
 					{
-						text10 = StringLookup.cc(-1623456900) + '"' + StringLookup.cc(-1623442170) + this.ColorToHex(this.colorTextBox.BackColor) + '"' + StringLookup.cc(-1623456916) + subItems[14].Text + StringLookup.cc(-1623457000);
+						text10 = StringLookup.cc(-1623456900) + '"' + StringLookup.cc(-1623442170) + this.ColorToHex(this.ratingColorBox.BackColor) + '"' + StringLookup.cc(-1623456916) + subItems[14].Text + StringLookup.cc(-1623457000);
 					}
 				}
 				string text12 = string.Empty;
@@ -198,7 +198,7 @@ public sealed partial class ItemBrowserForm : Form
 					}
 					else
 					{
-						text27 = StringLookup.cc(-1623456900) + '"' + StringLookup.cc(-1623442170) + this.ColorToHex(this.colorTextBox.BackColor) + '"' + StringLookup.cc(-1623456916) + subItems2[14].Text + StringLookup.cc(-1623457000);
+						text27 = StringLookup.cc(-1623456900) + '"' + StringLookup.cc(-1623442170) + this.ColorToHex(this.ratingColorBox.BackColor) + '"' + StringLookup.cc(-1623456916) + subItems2[14].Text + StringLookup.cc(-1623457000);
 					}
 				}
 				string text29 = string.Empty;
@@ -307,7 +307,7 @@ public sealed partial class ItemBrowserForm : Form
 					}
 					else
 					{
-						text44 = StringLookup.cc(-1623456900) + '"' + StringLookup.cc(-1623442170) + this.ColorToHex(this.colorTextBox.BackColor) + '"' + StringLookup.cc(-1623456916) + subItems3[14].Text + StringLookup.cc(-1623457000);
+						text44 = StringLookup.cc(-1623456900) + '"' + StringLookup.cc(-1623442170) + this.ColorToHex(this.ratingColorBox.BackColor) + '"' + StringLookup.cc(-1623456916) + subItems3[14].Text + StringLookup.cc(-1623457000);
 					}
 				}
 				string text46 = string.Empty;
@@ -415,7 +415,7 @@ public sealed partial class ItemBrowserForm : Form
 				}
 				else
 				{
-					text62 = StringLookup.cc(-1623456900) + '"' + StringLookup.cc(-1623442170) + this.ColorToHex(this.colorTextBox.BackColor) + '"' + StringLookup.cc(-1623456916) + subItems4[14].Text + StringLookup.cc(-1623457000);
+					text62 = StringLookup.cc(-1623456900) + '"' + StringLookup.cc(-1623442170) + this.ColorToHex(this.ratingColorBox.BackColor) + '"' + StringLookup.cc(-1623456916) + subItems4[14].Text + StringLookup.cc(-1623457000);
 				}
 			}
 			string text64 = string.Empty;

@@ -9,9 +9,9 @@ public sealed partial class ItemBrowserForm : Form
 
 	private IContainer components;
 
-	private RichTextBox contentBox;
+	private RichTextBox searchBox;
 
-	private Button actionButton;
+	private Button searchButton;
 
 	private ListView itemList;
 
@@ -53,15 +53,15 @@ public sealed partial class ItemBrowserForm : Form
 
 	private ToolStripSeparator listMenuSeparator;
 
-	private ContextMenuStrip ItemMenu;
+	private ContextMenuStrip quickFilterMenu;
 
-	private ToolStripTextBox EntryBox;
+	private ToolStripTextBox quickFilterBox;
 
 	private ToolStripTextBox searchFilterBox;
 
 	private ToolStripMenuItem searchItem;
 
-	private ToolStripMenuItem SingleItemMenu;
+	private ToolStripMenuItem copyPullCommandItem;
 
 	private ColumnHeader statusColumn;
 
@@ -75,7 +75,7 @@ public sealed partial class ItemBrowserForm : Form
 
 	private ToolStripMenuItem renameItem;
 
-	private ContextMenuStrip contextMenu2;
+	private ContextMenuStrip filterCategoryMenu;
 
 	private ToolStripTextBox sortKeyBox;
 
@@ -123,11 +123,11 @@ public sealed partial class ItemBrowserForm : Form
 
 	private ToolStripMenuItem italicItem;
 
-	private ToolStripTextBox FallbackBox;
+	private ToolStripTextBox setColorBox;
 
-	private ToolStripTextBox PrimaryBox;
+	private ToolStripTextBox legendaryColorBox;
 
-	private ToolStripTextBox colorTextBox;
+	private ToolStripTextBox ratingColorBox;
 
 	private ContextMenuStrip emptyListMenu;
 
@@ -239,27 +239,27 @@ public sealed partial class ItemBrowserForm : Form
 
 	private ToolStripMenuItem remindItem;
 
-	private ToolStripMenuItem exitItem;
+	private ToolStripMenuItem headerItem;
 
 	private ToolStripSeparator menuSeparator;
 
 	private ToolStripMenuItem helpItem;
 
-	private Dictionary<string, string> gemmedEntries = new Dictionary<string, string>();
+	private Dictionary<string, string> ratedSetEntries = new Dictionary<string, string>();
 
 	private ToolStripMenuItem aboutItem;
 
-	private Dictionary<string, string> plainEntries = new Dictionary<string, string>();
+	private Dictionary<string, string> unratedSetEntries = new Dictionary<string, string>();
 
 	private ToolStripMenuItem settingsItem;
 
-	private Dictionary<string, string> dateMap = new Dictionary<string, string>();
+	private Dictionary<string, string> otherEntries = new Dictionary<string, string>();
 
 	private ColumnSorter sorter;
 
-	private Dictionary<string, string> accessoryEntries = new Dictionary<string, string>();
+	private Dictionary<string, string> cantripEntries = new Dictionary<string, string>();
 
-	private Dictionary<string, string> pathMap = new Dictionary<string, string>();
+	private Dictionary<string, string> wearableEntries = new Dictionary<string, string>();
 
 	public Dictionary<string, List<string>> Groups = new Dictionary<string, List<string>>();
 
@@ -275,7 +275,7 @@ public sealed partial class ItemBrowserForm : Form
 
 	private List<string> jewelryLines = new List<string>();
 
-	private List<string> ignoredItems = new List<string>();
+	private List<string> wandLines = new List<string>();
 
 	private List<string> clothingLines = new List<string>();
 

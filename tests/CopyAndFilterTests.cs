@@ -81,7 +81,7 @@ public class CopyAndFilterTests
         {
             browser.Click("redoItem");
             browser.Select(Breastplate);
-            browser.Click("SingleItemMenu");
+            browser.Click("copyPullCommandItem");
 
             Assert.Equal("/rillp pull item:1342177302:Breastplate:64:12500", Clipboard.GetText());
         }
@@ -152,15 +152,15 @@ public class CopyAndFilterTests
         {
             browser.Click("findItem");
             Browser.Raise(browser.Form, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.F));
-            Assert.True(browser.Get<ContextMenuStrip>("ItemMenu").Visible);
+            Assert.True(browser.Get<ContextMenuStrip>("quickFilterMenu").Visible);
 
-            var entry = browser.Get<ToolStripTextBox>("EntryBox");
+            var entry = browser.Get<ToolStripTextBox>("quickFilterBox");
             entry.Text = "legendary spirit";
             Browser.Raise(entry.TextBox, "OnKeyDown", new KeyEventArgs(Keys.Return));
 
             Assert.Equal(new[] { "Ebony, Lightning Wand" }, browser.Labels);
             Assert.Equal("", entry.Text);
-            Assert.False(browser.Get<ContextMenuStrip>("ItemMenu").Visible);
+            Assert.False(browser.Get<ContextMenuStrip>("quickFilterMenu").Visible);
         }
     }
 

@@ -16,8 +16,8 @@ public class ItemBrowserTests
     {
         using (var browser = new Browser())
         {
-            browser.Get<RichTextBox>("contentBox").Text = "wand";
-            Browser.Raise(browser.Get<RichTextBox>("contentBox"), "OnKeyDown", new KeyEventArgs(Keys.Return));
+            browser.Get<RichTextBox>("searchBox").Text = "wand";
+            Browser.Raise(browser.Get<RichTextBox>("searchBox"), "OnKeyDown", new KeyEventArgs(Keys.Return));
 
             Assert.Equal(new[] { "Ebony, Lightning Wand" }, browser.Labels);
             var cells = browser.Row("Ebony, Lightning Wand").SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
@@ -31,8 +31,8 @@ public class ItemBrowserTests
             Assert.Equal("Elemental Bonus: +12%", cells[14]);
             Assert.Equal("Aerfalle", cells[15]);
 
-            browser.Get<RichTextBox>("contentBox").Text = "soldier";
-            browser.Get<Button>("actionButton").PerformClick();
+            browser.Get<RichTextBox>("searchBox").Text = "soldier";
+            browser.Get<Button>("searchButton").PerformClick();
             Assert.Equal(new[] { "Gold, Helm" }, browser.Labels);
         }
     }
@@ -107,8 +107,8 @@ public class ItemBrowserTests
                 doc.Load(PluginRun.ExportFile);
                 Assert.Equal("1.1", ((XmlElement)doc.SelectSingleNode("/Loots/Loot[@name='Lightning Wand']")).GetAttribute("damageVsMonstersBonus"));
 
-                browser.Get<RichTextBox>("contentBox").Text = "wand";
-                Browser.Raise(browser.Get<RichTextBox>("contentBox"), "OnKeyDown", new KeyEventArgs(Keys.Return));
+                browser.Get<RichTextBox>("searchBox").Text = "wand";
+                Browser.Raise(browser.Get<RichTextBox>("searchBox"), "OnKeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Equal("10%", browser.Row("Ebony, Lightning Wand").SubItems[3].Text);
                 foreach (string menuItem in new[] { "spellCheckItem", "wordCountItem" })
                 {
@@ -133,7 +133,7 @@ public class ItemBrowserTests
             Browser.Raise(browser.List, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 20, 20, 0));
 
             Assert.True(browser.Get<ContextMenuStrip>("emptyListMenu").Visible);
-            Assert.Equal(System.Drawing.Color.FromArgb(255, 0, 0).ToArgb(), browser.Get<ToolStripTextBox>("FallbackBox").BackColor.ToArgb());
+            Assert.Equal(System.Drawing.Color.FromArgb(255, 0, 0).ToArgb(), browser.Get<ToolStripTextBox>("setColorBox").BackColor.ToArgb());
         }
     }
 
@@ -141,10 +141,10 @@ public class ItemBrowserTests
     public void ColoursAndTheHeaderAreSavedOnCloseAndAppliedByTheNextForm()
     {
         var colours = new[] { Color.FromArgb(0x12, 0x34, 0x56), Color.FromArgb(0xAB, 0xCD, 0xEF), Color.FromArgb(0x01, 0x80, 0xFE) };
-        var boxes = new[] { "FallbackBox", "PrimaryBox", "colorTextBox" };
+        var boxes = new[] { "setColorBox", "legendaryColorBox", "ratingColorBox" };
         using (var browser = new Browser())
         {
-            browser.Click("exitItem");
+            browser.Click("headerItem");
             Assert.Equal(ColumnHeaderStyle.None, browser.List.HeaderStyle);
             for (int i = 0; i < boxes.Length; i++)
                 browser.Get<ToolStripTextBox>(boxes[i]).BackColor = colours[i];
@@ -155,7 +155,7 @@ public class ItemBrowserTests
         using (var next = new Browser(resetSettings: false))
         {
             Assert.Equal(ColumnHeaderStyle.None, next.List.HeaderStyle);
-            Assert.False(next.Get<ToolStripMenuItem>("exitItem").Checked);
+            Assert.False(next.Get<ToolStripMenuItem>("headerItem").Checked);
             for (int i = 0; i < boxes.Length; i++)
                 Assert.Equal(colours[i].ToArgb(), next.Get<ToolStripTextBox>(boxes[i]).BackColor.ToArgb());
         }
