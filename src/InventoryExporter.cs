@@ -25,11 +25,11 @@ namespace ReadInv
         public bool isRunning = false;
         private ExportGroups toExport;
         private DateTime startTime;
-        private List<WorldObject> IgnoreList = new List<WorldObject>();
-        private List<WorldObject> ObjClassMatter = new List<WorldObject>();
-        private bool hasCreateID;
+        private List<WorldObject> countedItems = new List<WorldObject>();
+        private List<WorldObject> countedContainers = new List<WorldObject>();
+        private bool idsRequested;
         public bool Stopped = false;
-        private Timer LogOffTimer;
+        private Timer unblockTimer;
         private XmlDocument itemDoc = new XmlDocument();
         private Timer throbberTimer;
         private System.Timers.Timer progTimer;
@@ -73,10 +73,10 @@ namespace ReadInv
                     // Dispose managed resources.
                     CoreManager.Current.RenderFrame -= CoreRenderFrame;
                     PluginCore.pause = false;
-                    if (LogOffTimer != null)
+                    if (unblockTimer != null)
                     {
-                        LogOffTimer.Dispose();
-                        LogOffTimer = null;
+                        unblockTimer.Dispose();
+                        unblockTimer = null;
                     }
                 }
 
@@ -118,13 +118,13 @@ namespace ReadInv
             toExport = groups;
 
             startTime = DateTime.Now;
-            hasCreateID = false;
+            idsRequested = false;
 
             CoreManager.Current.Actions.AddChatText("[ReadInv] Starting inventory export. This will take a few seconds...", 3);
 
             // Clear the IdentList, so we don't try to use items we saw earlier
-            IgnoreList.Clear();
-            ObjClassMatter.Clear();
+            countedItems.Clear();
+            countedContainers.Clear();
 
             if (PluginCore.ViewR != null && PluginCore.ViewR_Head != null)
             {
@@ -132,8 +132,8 @@ namespace ReadInv
                 PluginCore.ViewR.Visible = true;
                 if ((PluginCore.InvExportProgress != null) && (PluginCore.ViewR.Visible && (PluginCore.InvExportProgress.ViewVisible && PluginCore.InvExportProgress.OnScreenNow && PluginCore.InvExportProgress.Visible)))
                 {
-                    this.IgnoreList.Clear();
-                    this.ObjClassMatter.Clear();
+                    this.countedItems.Clear();
+                    this.countedContainers.Clear();
                     PluginCore.InvExportProgress.Max = CoreManager.Current.WorldFilter.GetInventory().Count;
                     PluginCore.InvExportProgress.Min = 0;
                     PluginCore.InvExportProgress.Position = 0;
@@ -173,10 +173,10 @@ namespace ReadInv
 
                 // Initialize a timer to wait 3 seconds before un-blocking the 
                 // next run of the inventory exporter
-                LogOffTimer = new Timer();
-                LogOffTimer.Interval = 3000; // 3 seconds in milliseconds
-                LogOffTimer.Tick += new EventHandler(LogOffTimerTick);
-                LogOffTimer.Start();
+                unblockTimer = new Timer();
+                unblockTimer.Interval = 3000; // 3 seconds in milliseconds
+                unblockTimer.Tick += new EventHandler(UnblockTimerTick);
+                unblockTimer.Start();
             }
             else if (Stopped)
             {
@@ -207,7 +207,7 @@ namespace ReadInv
             Stopped = false;
         }
 
-        private void LogOffTimerTick(object sender, EventArgs e)
+        private void UnblockTimerTick(object sender, EventArgs e)
         {
             if (PluginCore.ViewR != null)
             {
@@ -237,11 +237,11 @@ namespace ReadInv
                 PluginCore.inventoryExporter.Dispose();
                 PluginCore.inventoryExporter = null;
             }
-            if (LogOffTimer != null)
+            if (unblockTimer != null)
             {
-                LogOffTimer.Stop();
-                LogOffTimer.Dispose();
-                LogOffTimer = null;
+                unblockTimer.Stop();
+                unblockTimer.Dispose();
+                unblockTimer = null;
             }
         }
 
@@ -330,34 +330,34 @@ namespace ReadInv
                         if (PluginCore.ViewR != null && PluginCore.ViewR_Head != null)
                         {
                             if (PluginCore.InvExportProgress != null &&
-                                    !this.ObjClassMatter.Contains(pwo) &&
+                                    !this.countedContainers.Contains(pwo) &&
                                     (PluginCore.ViewR.Visible && (PluginCore.InvExportProgress.ViewVisible &&
                                     PluginCore.InvExportProgress.OnScreenNow &&
                                     PluginCore.InvExportProgress.Visible)))
                             {
                                 PluginCore.InvExportProgress.Max = PluginCore.InvExportProgress.Max - 1;
-                                this.ObjClassMatter.Add(pwo);
+                                this.countedContainers.Add(pwo);
                             }
                         }
                     }
                 }
             }
             
-            bool hasCreateID = false;
+            bool waitingForId = false;
             foreach (WorldObject pwo in worldObjects)
             {
                 if (PluginCore.InvExportProgress != null)
                 {
-                    if (!this.IgnoreList.Contains(pwo) &&
+                    if (!this.countedItems.Contains(pwo) &&
                            pwo.ObjectClass != ObjectClass.Container && pwo.ObjectClass != ObjectClass.Foci)
                     {
-                        if (pwo.HasIdData || !ObjectClassIgnoreList(pwo))
+                        if (pwo.HasIdData || !NeedsIdData(pwo))
                         {
                             if (PluginCore.ViewR != null && PluginCore.ViewR_Head != null && PluginCore.InvExportProgress != null)
                             {
                                 if (PluginCore.InvExportProgress.ViewVisible && PluginCore.ViewR.Visible)
                                 {
-                                    this.IgnoreList.Add(pwo);
+                                    this.countedItems.Add(pwo);
                                     PluginCore.InvExportProgress.Position = (PluginCore.InvExportProgress.Position + 1);
                                     PluginCore.InvExportProgress.PreText = (PluginCore.InvExportProgress.Percentage.ToString());
                                     PluginCore.InfoTxt.Text = (pwo.Name);
@@ -368,21 +368,21 @@ namespace ReadInv
                     }
                 }
 
-                if (!pwo.HasIdData && ObjectClassIgnoreList(pwo))
+                if (!pwo.HasIdData && NeedsIdData(pwo))
                 {
-                    if (!this.hasCreateID)
+                    if (!this.idsRequested)
                         CoreManager.Current.Actions.RequestId(pwo.Id);
-                    else hasCreateID = true;
+                    else waitingForId = true;
                 }
             }
 
-            if (!this.hasCreateID)
+            if (!this.idsRequested)
             {
-                this.hasCreateID = true;
+                this.idsRequested = true;
                 return;
             }
 
-            if (!hasCreateID)// no item is still waiting for id data, so save and stop
+            if (!waitingForId)// no item is still waiting for id data, so save and stop
             {
                 DrawToXml(worldObjects);
                 Stop();
@@ -449,7 +449,7 @@ namespace ReadInv
             return false;
         }
 
-        private bool ObjectClassIgnoreList(WorldObject wo)
+        private bool NeedsIdData(WorldObject wo)
         {
             if (wo.ObjectClass == ObjectClass.Armor || wo.ObjectClass == ObjectClass.Clothing || wo.ObjectClass == ObjectClass.MeleeWeapon ||
                         wo.ObjectClass == ObjectClass.MissileWeapon || wo.ObjectClass == ObjectClass.WandStaffOrb || wo.ObjectClass == ObjectClass.Jewelry ||
@@ -487,7 +487,7 @@ namespace ReadInv
             int id,
             string name,
             string tinkers,
-            string rating,
+            string damage,
             string attributes,
             string spells,
             int material,
@@ -511,7 +511,7 @@ namespace ReadInv
             itemNode.SetAttribute("id", id.ToString());
             itemNode.SetAttribute("name", name);
             itemNode.SetAttribute("icon", tinkers);
-            itemNode.SetAttribute("iconString", rating);
+            itemNode.SetAttribute("iconString", damage);
             itemNode.SetAttribute("spells", attributes);
             itemNode.SetAttribute("type", spells);
             itemNode.SetAttribute("value", material.ToString());
@@ -578,9 +578,9 @@ namespace ReadInv
 
             foreach (WorldObject wo in worldObjects)
             {
-                string items = string.Empty;
+                string spells = string.Empty;
                 string attributes = "None";
-                string rating = "None";
+                string damage = "None";
                 string tinkers = "None";
                 string armorType = "None";
                 int attributeSetInfo = wo.Values(LongValueKey.ArmorSetID, 0);
@@ -598,26 +598,26 @@ namespace ReadInv
                     for (int i = 0; i < wo.SpellCount; i++)
                     {
                         Spell spell = fileService.SpellTable.GetById(wo.Spell(i));
-                        items = items + spell.Name + ", ";
+                        spells = spells + spell.Name + ", ";
                     }
-                    if (items.Length >= 2)
-                        items = items.Remove(items.Length - 2);
+                    if (spells.Length >= 2)
+                        spells = spells.Remove(spells.Length - 2);
                 }
                 else if (wo.Name.ToLower().Contains("scroll"))
                 {
                     if (wo.Values((LongValueKey)352) == 2)
-                        items = "Alduressa";
+                        spells = "Alduressa";
                     else
-                        items = "None";
+                        spells = "None";
                 }
                 else
                 {
-                    items = "None";
+                    spells = "None";
                 }
                 if(wo.Values(LongValueKey.MaxDamage)!=0 && wo.Values(DoubleValueKey.Variance)!=0)
                 {
                     double minDamage = wo.Values(LongValueKey.MaxDamage) - (wo.Values(LongValueKey.MaxDamage) * wo.Values(DoubleValueKey.Variance));
-                    rating = minDamage.ToString("#.####") + " + " + wo.Values(LongValueKey.MaxDamage);  
+                    damage = minDamage.ToString("#.####") + " + " + wo.Values(LongValueKey.MaxDamage);  
                 }
                 if (wo.Values(LongValueKey.NumberTimesTinkered) > 0)
                 {
@@ -686,7 +686,7 @@ namespace ReadInv
                 int critResistRating = wo.Values(LongValueKey.CritResistRating, 0);
                 int critDamRating = wo.Values(LongValueKey.CritDamRating, 0);
                 int critDamResistRating = wo.Values(LongValueKey.CritDamResistRating, 0);
-                int healInfo = wo.Values(LongValueKey.HealBoostRating, 0);
+                int healBoostRating = wo.Values(LongValueKey.HealBoostRating, 0);
                 int vitalityRating = wo.Values(LongValueKey.VitalityRating, 0);
                 string totalRating = "";
                 if (damRating > 0)
@@ -721,11 +721,11 @@ namespace ReadInv
                         totalRating = totalRating + "; ";
                     totalRating = totalRating + "Critical Damage Resist " + critDamResistRating;
                 }
-                if (healInfo > 0)
+                if (healBoostRating > 0)
                 {
                     if (totalRating != string.Empty)
                         totalRating = totalRating + "; ";
-                    totalRating = totalRating + "Heal Boost " + healInfo; 
+                    totalRating = totalRating + "Heal Boost " + healBoostRating; 
                 }
                 if (vitalityRating > 0)
                 {
@@ -817,9 +817,9 @@ namespace ReadInv
                     coverage = coverageValue.ToString();
                 }
                 AppendLootItem(itemDoc, itemsNode, wo.Id,
-                    name, tinkers, rating, attributes, items, wo.Values(LongValueKey.Material), wo.Values(DoubleValueKey.SalvageWorkmanship), wo.Values(LongValueKey.Value), wo.Values(LongValueKey.ArmorLevel).ToString(), armorType, missileInfo,
+                    name, tinkers, damage, attributes, spells, wo.Values(LongValueKey.Material), wo.Values(DoubleValueKey.SalvageWorkmanship), wo.Values(LongValueKey.Value), wo.Values(LongValueKey.ArmorLevel).ToString(), armorType, missileInfo,
                     wo.Values(DoubleValueKey.MeleeDefenseBonus).ToString(CultureInfo.InvariantCulture), wo.Values(DoubleValueKey.MagicDBonus).ToString(CultureInfo.InvariantCulture), wo.Values(DoubleValueKey.MissileDBonus).ToString(CultureInfo.InvariantCulture), totalRating,
-                    wo.ObjectClass.ToString(), skillReqOnItem.ToString(), lore, celestialHandwrittingInfo, elementalResistance, coverage);
+                    wo.ObjectClass.ToString(), skillReqOnItem, lore, celestialHandwrittingInfo, elementalResistance, coverage);
             }
         }
         public int GetAethCloakLevel(WorldObject obj)

@@ -70,7 +70,7 @@ namespace ReadInv
             Core.CommandLineText += new EventHandler<ChatParserInterceptEventArgs>(CoreManager_Current_CommandLineText);
         }
         public static Decal.Adapter.Wrappers.PluginHost host = null;
-        private int CheckByIdObj(int wantedId, string name, int cont, int value)
+        private int CheckByIdObj(int wantedId, string name, int material, int value)
         {
             foreach (WorldObject item in Core.WorldFilter.GetInventory())
             {
@@ -82,7 +82,7 @@ namespace ReadInv
                 {
                     return item.Id;
                 }
-                if (item.Name == name && item.Values(LongValueKey.Material) == cont)
+                if (item.Name == name && item.Values(LongValueKey.Material) == material)
                 {
                     return item.Id;
                 }
@@ -201,7 +201,7 @@ namespace ReadInv
                         Properties.Settings.Default.Save();
                         LogMessage("GUI is now " + Properties.Settings.Default.Gui.ToString(), 3);
                         break;
-                    case string empty when empty.StartsWith("/rillp pull") == true:
+                    case string text when text.StartsWith("/rillp pull") == true:
                         if (e.Text.ToLower().Contains("item:"))
                         {
                             e.Eat = true;
@@ -213,14 +213,14 @@ namespace ReadInv
                             int id = 0;
                             int.TryParse(splited_cmd[0] ?? string.Empty, out id);
                             string ItemName = splited_cmd[1];
-                            int stack = 0;
-                            int.TryParse(splited_cmd[2] ?? string.Empty, out stack);
+                            int material = 0;
+                            int.TryParse(splited_cmd[2] ?? string.Empty, out material);
                             int value = 0;
                             int.TryParse(splited_cmd[3] ?? string.Empty, out value);
 
-                            if (CheckByIdObj(id, ItemName, stack, value) != 0)
+                            if (CheckByIdObj(id, ItemName, material, value) != 0)
                             {
-                                WorldObject Item = Core.WorldFilter[(CheckByIdObj(id, ItemName, stack, value))];
+                                WorldObject Item = Core.WorldFilter[(CheckByIdObj(id, ItemName, material, value))];
                                 LogMessage("Moving " + Item.Name, 3);
                                 Host.Actions.MoveItem(Item.Id, Core.CharacterFilter.Id, 0, false);
                             }
@@ -376,8 +376,7 @@ namespace ReadInv
             InfoTxt.Text = "ReadInv";
 
             //Btn Pause
-            HudButton PauseBtn = new HudButton();
-            Btn = PauseBtn;
+            Btn = new HudButton();
             Btn.Hit += Pause_Hit;
             Btn.Text = "Pause";
             ViewR_Head.AddControl(Btn, new Rectangle(126, 8, 40, 10));
