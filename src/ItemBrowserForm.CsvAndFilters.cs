@@ -123,9 +123,9 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 					expireText = " ( Expire - " + subItems[16].Text;
 				}
 				extraInfo = artifactText + expireText;
-				if (this.itemPaths.ContainsKey(listViewItem))
+				if (this.itemClasses.ContainsKey(listViewItem))
 				{
-					string category = this.itemPaths[listViewItem];
+					string category = this.itemClasses[listViewItem];
 					string item = subItems[0].Text + workmanship + structure + burden + status + itemType + meleeDefense + magicDefense + pyreal + skill + extraInfo + elementalBonus + StringLookup.cc(-1623442402) + subItems[10].Text + ratings + script + note + hashText;
 					if (category == ObjectClass.Armor.ToString())
 					{
@@ -249,9 +249,9 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 		{
 			ListViewItem item = (ListViewItem)obj;
 			bool matches = false;
-			if (this.itemPaths.ContainsKey(item))
+			if (this.itemClasses.ContainsKey(item))
 			{
-				string text = this.itemPaths[item];
+				string text = this.itemClasses[item];
 				if (text == key)
 				{
 					matches = true;
@@ -274,9 +274,9 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 				continue;
 			}
 			bool matches = false;
-			if (this.itemPaths.ContainsKey(item))
+			if (this.itemClasses.ContainsKey(item))
 			{
-				string text = this.itemPaths[item];
+				string text = this.itemClasses[item];
 				if (text == key)
 				{
 					matches = true;
@@ -513,12 +513,12 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 						{
 							list.Add(listViewItem);
 						}
-						if (!this.itemPaths.ContainsKey(listViewItem))
+						if (!this.itemClasses.ContainsKey(listViewItem))
 						{
 							string attribute = xmlElement.GetAttribute(StringLookup.cc(-1623442160));
 							if (attribute != string.Empty)
 							{
-								this.itemPaths.Add(listViewItem, attribute);
+								this.itemClasses.Add(listViewItem, attribute);
 							}
 						}
 					}
@@ -530,21 +530,21 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 		}
 	}
 
-	private bool MatchesFilter(string materials, string materialtype, string color)
+	private bool MatchesFilter(string label, string imbued, string material)
 	{
 		bool result = false;
 		foreach (object entry in this.itemList.Items)
 		{
 			ListViewItem listViewItem = (ListViewItem)entry;
-			if (!listViewItem.Text.ToLower().Contains(materials.ToLower()))
+			if (!listViewItem.Text.ToLower().Contains(label.ToLower()))
 			{
 				continue;
 			}
 			foreach (object obj in listViewItem.SubItems)
 			{
 				ListViewItem.ListViewSubItem listViewSubItem = (ListViewItem.ListViewSubItem)obj;
-				if (listViewSubItem.Text.ToLower().Contains(materialtype.ToLower()) ||
-				    listViewSubItem.Text.ToLower().Contains(color.ToLower()))
+				if (listViewSubItem.Text.ToLower().Contains(imbued.ToLower()) ||
+				    listViewSubItem.Text.ToLower().Contains(material.ToLower()))
 				{
 					result = true;
 				}
@@ -649,12 +649,12 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 						{
 							list.Add(listViewItem);
 						}
-						if (!this.itemPaths.ContainsKey(listViewItem))
+						if (!this.itemClasses.ContainsKey(listViewItem))
 						{
 							string attribute = xmlElement.GetAttribute(StringLookup.cc(-1623442160));
 							if (attribute != string.Empty)
 							{
-								this.itemPaths.Add(listViewItem, attribute);
+								this.itemClasses.Add(listViewItem, attribute);
 							}
 						}
 					}

@@ -7,7 +7,7 @@ using System.Windows.Forms.VisualStyles;
 
 public sealed partial class ItemBrowserForm : Form
 {
-	// Process the characters inventory
+	// The Wearables section: selected armor, jewelry and clothing
 	private string BuildWearableReport()
 	{
 		string text = StringLookup.cc(-1623457481) + Environment.NewLine;
@@ -123,9 +123,9 @@ public sealed partial class ItemBrowserForm : Form
 				text21 = StringLookup.cc(-1623442324) + subItems[0x10].Text;
 			}
 			text20 = text22 + text21;
-			if (this.itemPaths.ContainsKey(listViewItem))
+			if (this.itemClasses.ContainsKey(listViewItem))
 			{
-				string text23 = this.itemPaths[listViewItem];
+				string text23 = this.itemClasses[listViewItem];
 				if ((text23 == ItemBrowserForm.ObjectClass.Armor.ToString() |
 					text23 == ItemBrowserForm.ObjectClass.Jewelry.ToString() |
 					text23 == ItemBrowserForm.ObjectClass.Clothing.ToString()) &
@@ -281,9 +281,9 @@ public sealed partial class ItemBrowserForm : Form
 				text20 = StringLookup.cc(-1623442324) + subItems[0x10].Text;
 			}
 			string text22 = text21 + text20;
-			if (this.itemPaths.ContainsKey(listViewItem))
+			if (this.itemClasses.ContainsKey(listViewItem))
 			{
-				ItemBrowserForm.ObjectClass objectClass = (ItemBrowserForm.ObjectClass)Enum.Parse(typeof(ItemBrowserForm.ObjectClass), this.itemPaths[listViewItem]);
+				ItemBrowserForm.ObjectClass objectClass = (ItemBrowserForm.ObjectClass)Enum.Parse(typeof(ItemBrowserForm.ObjectClass), this.itemClasses[listViewItem]);
 				string text23 = subItems[0x00].Text + text14 + text6 + text9 + text17 + text15 + text2 + text + text11 + text10 + text22 + text8 + StringLookup.cc(-1623442402) + subItems[0x0A].Text + text3 + text4 + text16 + text18;
 				if (!text11.ToLower().Contains(StringLookup.cc(-1623457012)) & text11.ToLower() != string.Empty & text10.ToLower().Contains(StringLookup.cc(-1623456827)) & text16 != string.Empty)
 				{
@@ -500,7 +500,7 @@ public sealed partial class ItemBrowserForm : Form
 		return text;
 	}
 
-	// Copy the inventory
+	// Copy the selected items grouped by set and cantrip
 	private void CopyGroupedToClipboard()
 	{
 		this.CollectSelectedItems();
@@ -550,7 +550,7 @@ public sealed partial class ItemBrowserForm : Form
 		}
 	}
 
-	// Deselect all items
+	// Copy the selected items with colours, then deselect them
 	private void OnCopyWithColorsClick(object sender, EventArgs e)
 	{
 		this.CopySelectedWithColors();

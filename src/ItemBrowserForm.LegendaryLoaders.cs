@@ -82,11 +82,11 @@ public sealed partial class ItemBrowserForm : Form
 
                         if (!MatchesFilter(spell_class_name, el.GetAttribute(StringLookup.cc(-1623446336)), el.GetAttribute(StringLookup.cc(-1623446313))))
                             all_items.Add(new_item);
-                        if (!itemPaths.ContainsKey(new_item))
+                        if (!itemClasses.ContainsKey(new_item))
                         {
                             var spellClass = el.GetAttribute(StringLookup.cc(-1623442160));
                             if (spellClass != string.Empty)
-                                itemPaths.Add(new_item, spellClass);
+                                itemClasses.Add(new_item, spellClass);
                         }
                     }
                 }
@@ -171,11 +171,11 @@ public sealed partial class ItemBrowserForm : Form
 
                         if (!MatchesFilter(spell_class_name, el.GetAttribute(StringLookup.cc(-1623446336)), el.GetAttribute(StringLookup.cc(-1623446313))))
                             all_items.Add(new_item);
-                        if (!itemPaths.ContainsKey(new_item))
+                        if (!itemClasses.ContainsKey(new_item))
                         {
                             var spellClass = el.GetAttribute(StringLookup.cc(-1623442160));
                             if (spellClass != string.Empty)
-                                itemPaths.Add(new_item, spellClass);
+                                itemClasses.Add(new_item, spellClass);
                         }
                     }
                 }
@@ -204,21 +204,21 @@ public sealed partial class ItemBrowserForm : Form
     private void HandleReloadNoSetLegendaryRatedClick(object sender, EventArgs e)
     {
         itemList.Items.Clear();
-        itemPaths.Clear();
+        itemClasses.Clear();
         PopulateNoSetLegendaryRated();
     }
 
     private void HandleReloadSetLegendaryUnratedClick(object sender, EventArgs e)
     {
         itemList.Items.Clear();
-        itemPaths.Clear();
+        itemClasses.Clear();
         LoadSetLegendaryUnrated();
     }
 
     private void HandleReloadNoSetLegendaryUnratedClick(object sender, EventArgs e)
     {
         itemList.Items.Clear();
-        itemPaths.Clear();
+        itemClasses.Clear();
         PopulateNoSetLegendaryUnrated();
     }
 
@@ -294,11 +294,11 @@ public sealed partial class ItemBrowserForm : Form
 
                     if (!MatchesFilter(spell_class_name, el.GetAttribute(StringLookup.cc(-1623446336)), el.GetAttribute(StringLookup.cc(-1623446313))))
                         all_items.Add(new_item);
-                    if (!itemPaths.ContainsKey(new_item))
+                    if (!itemClasses.ContainsKey(new_item))
                     {
                         var spellClass = el.GetAttribute(StringLookup.cc(-1623442160));
                         if (spellClass != string.Empty)
-                            itemPaths.Add(new_item, spellClass);
+                            itemClasses.Add(new_item, spellClass);
                     }
                 }
             }
@@ -380,11 +380,11 @@ public sealed partial class ItemBrowserForm : Form
 
                     if (!MatchesFilter(spell_class_name, el.GetAttribute(StringLookup.cc(-1623446336)), el.GetAttribute(StringLookup.cc(-1623446313))))
                         all_items.Add(new_item);
-                    if (!itemPaths.ContainsKey(new_item))
+                    if (!itemClasses.ContainsKey(new_item))
                     {
                         var spellClass = el.GetAttribute(StringLookup.cc(-1623442160));
                         if (spellClass != string.Empty)
-                            itemPaths.Add(new_item, spellClass);
+                            itemClasses.Add(new_item, spellClass);
                     }
                 }
             }
@@ -467,11 +467,11 @@ public sealed partial class ItemBrowserForm : Form
 
                         if (!MatchesFilter(spell_class_name, el.GetAttribute(StringLookup.cc(-1623446336)), el.GetAttribute(StringLookup.cc(-1623446313))))
                             all_items.Add(new_item);
-                        if (!itemPaths.ContainsKey(new_item))
+                        if (!itemClasses.ContainsKey(new_item))
                         {
                             var spellClass = el.GetAttribute(StringLookup.cc(-1623442160));
                             if (spellClass != string.Empty)
-                                itemPaths.Add(new_item, spellClass);
+                                itemClasses.Add(new_item, spellClass);
                         }
                     }
                 }

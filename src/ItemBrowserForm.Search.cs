@@ -250,7 +250,7 @@ public sealed partial class ItemBrowserForm : Form
         if (Directory.Exists(folderPath + @"\"))
         {
             itemList.Items.Clear();
-            itemPaths.Clear();
+            itemClasses.Clear();
 
             List<ListViewItem> list = new List<ListViewItem>();
 
@@ -348,12 +348,12 @@ public sealed partial class ItemBrowserForm : Form
 
                         list.Add(myitem);
 
-                        if (!itemPaths.ContainsKey(myitem))
+                        if (!itemClasses.ContainsKey(myitem))
                         {
                             string savedText = xNode.GetAttribute("objectClass");
                             if (savedText != string.Empty)
                             {
-                                itemPaths.Add(myitem, savedText);
+                                itemClasses.Add(myitem, savedText);
                             }
                         }
                     }
@@ -495,11 +495,11 @@ public sealed partial class ItemBrowserForm : Form
             Clipboard.SetText(itemText);
         }
     }
-    public void FindItemDetails(string rSetName, string rFileName, string changeText, out string oTextColor, out string oBackLabel, out string oSaved)
+    public void FindItemDetails(string label, string character, string workmanship, out string objectClass, out string coverageName, out string coverageValue)
     {
-        string textColor = string.Empty;
-        string backLabel = string.Empty;
-        string oldSaved = string.Empty;
+        string objectClassText = string.Empty;
+        string coverageText = string.Empty;
+        string coverageValueText = string.Empty;
         foreach (string xFile in Directory.GetFiles(folderPath + @"\", "*.xml"))//--- Character File Search
         {
             var xDoc = new XmlDocument();
@@ -518,19 +518,19 @@ public sealed partial class ItemBrowserForm : Form
                     checkThis = xNode.GetAttribute("name");
                 }
 
-                if (checkThis == rSetName && rFileName == Path.GetFileNameWithoutExtension(xFile))
+                if (checkThis == label && character == Path.GetFileNameWithoutExtension(xFile))
                 {
-                    if (changeText == xNode.GetAttribute("workmanship") || changeText == "<None>")
+                    if (workmanship == xNode.GetAttribute("workmanship") || workmanship == "<None>")
                     {
-                        textColor = (xNode.GetAttribute("objectClass") ?? string.Empty);
-                        backLabel = (xNode.GetAttribute("coverage") ?? string.Empty);
-                        oldSaved = (xNode.GetAttribute("coverage") ?? string.Empty);
+                        objectClassText = (xNode.GetAttribute("objectClass") ?? string.Empty);
+                        coverageText = (xNode.GetAttribute("coverage") ?? string.Empty);
+                        coverageValueText = (xNode.GetAttribute("coverage") ?? string.Empty);
                     }
                 }
             }
         }
-        oTextColor = textColor;
-        oBackLabel = backLabel;
-        oSaved = oldSaved;
+        objectClass = objectClassText;
+        coverageName = coverageText;
+        coverageValue = coverageValueText;
     }
 }

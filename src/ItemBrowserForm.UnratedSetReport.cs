@@ -435,9 +435,9 @@ public sealed partial class ItemBrowserForm : Form
 				text66 = StringLookup.cc(-1623442324) + subItems4[16].Text;
 			}
 			text65 = text67 + text66;
-			if (this.itemPaths.ContainsKey(listViewItem4))
+			if (this.itemClasses.ContainsKey(listViewItem4))
 			{
-				string itemPath = this.itemPaths[listViewItem4];
+				string itemPath = this.itemClasses[listViewItem4];
 				if (itemPath == ItemBrowserForm.ObjectClass.Armor.ToString())
 				{
 					if (!text53.ToLower().Contains(StringLookup.cc(-1623457012)) && text53.ToLower() != string.Empty && !text53.ToLower().Contains(StringLookup.cc(-1623457142)) && !text53.ToLower().Contains(StringLookup.cc(-1623457040)) && !text53.ToLower().Contains(StringLookup.cc(-1623457106)) && text57.ToLower().Contains(StringLookup.cc(-1623456827)) && text62 == string.Empty)

@@ -116,12 +116,12 @@ public sealed partial class ItemBrowserForm : Form
                             list.Add(listViewItem);
                         }
 
-                        if (!this.itemPaths.ContainsKey(listViewItem))
+                        if (!this.itemClasses.ContainsKey(listViewItem))
                         {
                             string attribute = node.GetAttribute("objectClass");
                             if (attribute != string.Empty)
                             {
-                                this.itemPaths.Add(listViewItem, attribute);
+                                this.itemClasses.Add(listViewItem, attribute);
                             }
                         }
                     }
@@ -267,12 +267,12 @@ public sealed partial class ItemBrowserForm : Form
                             list.Add(listViewItem);
                         }
 
-                        if (!this.itemPaths.ContainsKey(listViewItem))
+                        if (!this.itemClasses.ContainsKey(listViewItem))
                         {
                             string attribute = node.GetAttribute("objectClass");
                             if (attribute != string.Empty)
                             {
-                                this.itemPaths.Add(listViewItem, attribute);
+                                this.itemClasses.Add(listViewItem, attribute);
                             }
                         }
                     }
@@ -388,12 +388,12 @@ public sealed partial class ItemBrowserForm : Form
                             list.Add(listViewItem);
                         }
 
-                        if (!this.itemPaths.ContainsKey(listViewItem))
+                        if (!this.itemClasses.ContainsKey(listViewItem))
                         {
                             string attribute = node.GetAttribute("objectClass");
                             if (attribute != string.Empty)
                             {
-                                this.itemPaths.Add(listViewItem, attribute);
+                                this.itemClasses.Add(listViewItem, attribute);
                             }
                         }
                     }
@@ -509,12 +509,12 @@ public sealed partial class ItemBrowserForm : Form
                             list.Add(listViewItem);
                         }
 
-                        if (!this.itemPaths.ContainsKey(listViewItem))
+                        if (!this.itemClasses.ContainsKey(listViewItem))
                         {
                             string attribute = node.GetAttribute("objectClass");
                             if (attribute != string.Empty)
                             {
-                                this.itemPaths.Add(listViewItem, attribute);
+                                this.itemClasses.Add(listViewItem, attribute);
                             }
                         }
                     }
@@ -630,12 +630,12 @@ public sealed partial class ItemBrowserForm : Form
                             list.Add(listViewItem);
                         }
 
-                        if (!this.itemPaths.ContainsKey(listViewItem))
+                        if (!this.itemClasses.ContainsKey(listViewItem))
                         {
                             string attribute = node.GetAttribute("objectClass");
                             if (attribute != string.Empty)
                             {
-                                this.itemPaths.Add(listViewItem, attribute);
+                                this.itemClasses.Add(listViewItem, attribute);
                             }
                         }
                     }

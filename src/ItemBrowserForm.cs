@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 public sealed partial class ItemBrowserForm : Form
 {
-	private Dictionary<ListViewItem, string> itemPaths = new Dictionary<ListViewItem, string>();
+	private Dictionary<ListViewItem, string> itemClasses = new Dictionary<ListViewItem, string>();
 
 	private IContainer components;
 

@@ -392,10 +392,9 @@ namespace ReadInv
             iSectionOffset += 32;
 
             //InfoTxt
-            HudStaticText hudStaticText2 = new HudStaticText();
-            hudStaticText2.FontHeight = 9;
-            hudStaticText2.TextColor = Color.Red;
-            InfoTxt = hudStaticText2;
+            InfoTxt = new HudStaticText();
+            InfoTxt.FontHeight = 9;
+            InfoTxt.TextColor = Color.Red;
             InfoTxt.Text = string.Empty;
             ViewR_Head.AddControl(InfoTxt, new Rectangle(9, 55, 160, 16));
             iSectionOffset += 37;

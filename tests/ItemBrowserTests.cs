@@ -89,7 +89,7 @@ public class ItemBrowserTests
             reload.Invoke(browser.Form, new object[] { null, EventArgs.Empty });
 
             Assert.Equal(new[] { "Ebony, Lightning Wand", "Oak, Compound Bow", "Silver, Greaves", "Steel, Tachi" }, browser.Labels);
-            Assert.Equal(4, browser.Get<System.Collections.IDictionary>("itemPaths").Count);
+            Assert.Equal(4, browser.Get<System.Collections.IDictionary>("itemClasses").Count);
         }
     }
 
