@@ -97,10 +97,9 @@ public sealed partial class ItemBrowserForm : Form
                     searchPart = StringLookup.cc(-1623442324) + subItems[16].Text;
                 }
                 languageText = languagePart + searchPart;
-                string previous = result;
                 string[] parts = new string[20]
                 {
-                    previous,
+                    result,
                     subItems[0].Text,
                     linkPart,
                     yearPart,
@@ -268,17 +267,16 @@ public sealed partial class ItemBrowserForm : Form
     {
         string result = string.Empty;
         string[] parts = text.Split(new char[] { ',' });
-        if(System.Linq.Enumerable.Count<string>(parts) > 1)
+        if(parts.Length > 1)
         {
             foreach(string part in parts)
             {
                 string term = part.Trim();
                 if(term.ToLower().Contains(StringLookup.cc(-1623456827)) || term.ToLower().Contains(StringLookup.cc(-1623456779)))
                 {
-                    object previous = result;
                     result = string.Concat(new object[]
                     {
-                        previous,
+                        result,
                         StringLookup.cc(-1623456798),
                         '"',
                         StringLookup.cc(-1623442170),
@@ -321,7 +319,7 @@ public sealed partial class ItemBrowserForm : Form
     {
         string result = string.Empty;
         string[] parts = text.Split(new char[] { ',' });
-        if(System.Linq.Enumerable.Count<string>(parts) > 1)
+        if(parts.Length > 1)
         {
             foreach(string part in parts)
             {
@@ -351,7 +349,7 @@ public sealed partial class ItemBrowserForm : Form
     {
         string result = string.Empty;
         string[] parts = text.Split(new char[] { ',' });
-        if(System.Linq.Enumerable.Count<string>(parts) > 1)
+        if(parts.Length > 1)
         {
             foreach(string part in parts)
             {
@@ -481,10 +479,9 @@ public sealed partial class ItemBrowserForm : Form
                     searchPart = StringLookup.cc(-1623442324) + subItems[16].Text;
                 }
                 languageText = languagePart + searchPart;
-                string previous = result;
                 string[] parts = new string[21]
                 {
-                    previous,
+                    result,
                     subItems[0].Text,
                     linkPart,
                     yearPart,

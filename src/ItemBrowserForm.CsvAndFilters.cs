@@ -21,9 +21,8 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 		this.clothingLines.Clear();
 		if (this.itemList.SelectedItems.Count > 0)
 		{
-			foreach (object obj in this.itemList.SelectedItems)
+			foreach (ListViewItem listViewItem in this.itemList.SelectedItems)
 			{
-				ListViewItem listViewItem = (ListViewItem)obj;
 				ListViewItem.ListViewSubItemCollection subItems = listViewItem.SubItems;
 				string elementalBonus = string.Empty;
 				string skill = string.Empty;
@@ -208,10 +207,9 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 		foreach (string str in list)
 		{
 			text = text + StringLookup.cc(-1623455954) + Environment.NewLine;
-			string previous = text;
 			text = string.Concat(new string[]
 			{
-				previous,
+				text,
 				StringLookup.cc(-1623456037),
 				str,
 				StringLookup.cc(-1623456048),
@@ -245,9 +243,8 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 
 	private void RemoveOutsideCategory(string key)
 	{
-		foreach (object obj in new System.Collections.ArrayList(this.itemList.Items))
+		foreach (ListViewItem item in new System.Collections.ArrayList(this.itemList.Items))
 		{
-			ListViewItem item = (ListViewItem)obj;
 			bool matches = false;
 			if (this.itemClasses.ContainsKey(item))
 			{
@@ -266,9 +263,8 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 
 	private void RemoveSelectedOutsideCategory(string key)
 	{
-		foreach (object obj in new System.Collections.ArrayList(this.itemList.Items))
+		foreach (ListViewItem item in new System.Collections.ArrayList(this.itemList.Items))
 		{
-			ListViewItem item = (ListViewItem)obj;
 			if (!item.Selected)
 			{
 				continue;
@@ -428,10 +424,9 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 				XmlDocument xmlDocument = new XmlDocument();
 				xmlDocument.XmlResolver = null;
 				xmlDocument.Load(path);
-				foreach (object obj in xmlDocument.DocumentElement.SelectNodes(StringLookup.cc(-1623441963)))
+				foreach (XmlElement xmlElement in xmlDocument.DocumentElement.SelectNodes(StringLookup.cc(-1623441963)))
 				{
-					XmlElement xmlElement = (XmlElement)obj;
-					if (!(xmlElement.GetAttribute(StringLookup.cc(-1623441928)).ToLower() != StringLookup.cc(-1623457012)))
+					if (xmlElement.GetAttribute(StringLookup.cc(-1623441928)).ToLower() == StringLookup.cc(-1623457012))
 					{
 						continue;
 					}
@@ -533,16 +528,14 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 	private bool MatchesFilter(string label, string imbued, string material)
 	{
 		bool result = false;
-		foreach (object entry in this.itemList.Items)
+		foreach (ListViewItem listViewItem in this.itemList.Items)
 		{
-			ListViewItem listViewItem = (ListViewItem)entry;
 			if (!listViewItem.Text.ToLower().Contains(label.ToLower()))
 			{
 				continue;
 			}
-			foreach (object obj in listViewItem.SubItems)
+			foreach (ListViewItem.ListViewSubItem listViewSubItem in listViewItem.SubItems)
 			{
-				ListViewItem.ListViewSubItem listViewSubItem = (ListViewItem.ListViewSubItem)obj;
 				if (listViewSubItem.Text.ToLower().Contains(imbued.ToLower()) ||
 				    listViewSubItem.Text.ToLower().Contains(material.ToLower()))
 				{
@@ -564,10 +557,9 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 				XmlDocument xmlDocument = new XmlDocument();
 				xmlDocument.XmlResolver = null;
 				xmlDocument.Load(path);
-				foreach (object obj in xmlDocument.DocumentElement.SelectNodes(StringLookup.cc(-1623441963)))
+				foreach (XmlElement xmlElement in xmlDocument.DocumentElement.SelectNodes(StringLookup.cc(-1623441963)))
 				{
-					XmlElement xmlElement = (XmlElement)obj;
-					if (!(xmlElement.GetAttribute(StringLookup.cc(-1623441928)).ToLower() != StringLookup.cc(-1623457012)))
+					if (xmlElement.GetAttribute(StringLookup.cc(-1623441928)).ToLower() == StringLookup.cc(-1623457012))
 					{
 						continue;
 					}
