@@ -72,6 +72,7 @@ namespace ReadInv
                 {
                     // Dispose managed resources.
                     CoreManager.Current.RenderFrame -= CoreRenderFrame;
+                    CoreManager.Current.CharacterFilter.Logoff -= OnClose;
                     PluginCore.pause = false;
                     if (unblockTimer != null)
                     {
@@ -308,7 +309,12 @@ namespace ReadInv
 
                 this.DoExport();
             }
-            catch (Exception ex) { }
+            catch (Exception ex)
+            {
+                CoreManager.Current.Actions.AddChatText("[ReadInv] Export failed: " + ex.Message, 3);
+                Stopped = true;
+                Stop();
+            }
         }
 
         private void DoExport()
@@ -454,7 +460,7 @@ namespace ReadInv
             if (wo.ObjectClass == ObjectClass.Armor || wo.ObjectClass == ObjectClass.Clothing || wo.ObjectClass == ObjectClass.MeleeWeapon ||
                         wo.ObjectClass == ObjectClass.MissileWeapon || wo.ObjectClass == ObjectClass.WandStaffOrb || wo.ObjectClass == ObjectClass.Jewelry ||
                         wo.Name.ToLower() == "crimson pyreal" || wo.Name.ToLower().Contains("scroll") ||
-                        wo.Name.ToLower().Contains("gem") && NameHas(wo.Name))
+                        wo.Name.ToLower().Contains("gem") || NameHas(wo.Name))
                 return true;
 
             return false;
@@ -556,12 +562,14 @@ namespace ReadInv
                         int green = data[magic + 1];
                         int red = data[magic + 0];
 
-                        returnGraphic.FillRectangle(new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(alpha, blue, green, red)), x, y, 1, 1);
+                        using (SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(alpha, blue, green, red)))
+                            returnGraphic.FillRectangle(brush, x, y, 1, 1);
 
                         magic += 4; // 4 bytes per pixel; step
                     }
                 }
 
+                returnGraphic.Dispose();
                 return returnImage;
             }
             catch (Exception e)

@@ -212,11 +212,11 @@ namespace ReadInv
 
                             int id = 0;
                             int.TryParse(splited_cmd[0] ?? string.Empty, out id);
-                            string ItemName = splited_cmd[1];
+                            string ItemName = splited_cmd.ElementAtOrDefault(1);
                             int material = 0;
-                            int.TryParse(splited_cmd[2] ?? string.Empty, out material);
+                            int.TryParse(splited_cmd.ElementAtOrDefault(2) ?? string.Empty, out material);
                             int value = 0;
-                            int.TryParse(splited_cmd[3] ?? string.Empty, out value);
+                            int.TryParse(splited_cmd.ElementAtOrDefault(3) ?? string.Empty, out value);
 
                             if (CheckByIdObj(id, ItemName, material, value) != 0)
                             {
@@ -403,10 +403,11 @@ namespace ReadInv
             HudProgressBar invexport = new HudProgressBar();
             if (File.Exists(pluginDir + "/ProgressBG.png") && File.Exists(pluginDir + "/ProgressFilled.png"))
             {
-            System.Drawing.Bitmap image = new System.Drawing.Bitmap(System.Drawing.Image.FromFile(pluginDir + "/ProgressBG.png"));
-            System.Drawing.Bitmap image2 = new System.Drawing.Bitmap(System.Drawing.Image.FromFile(pluginDir + "/ProgressFilled.png"));
-            invexport.ProgressEmpty = image;
-            invexport.ProgressFilled = image2;
+            using (System.Drawing.Image backgroundFile = System.Drawing.Image.FromFile(pluginDir + "/ProgressBG.png"), filledFile = System.Drawing.Image.FromFile(pluginDir + "/ProgressFilled.png"))
+            {
+            invexport.ProgressEmpty = new System.Drawing.Bitmap(backgroundFile);
+            invexport.ProgressFilled = new System.Drawing.Bitmap(filledFile);
+            }
             }
             InvExportProgress = invexport;
             InvExportProgress.TextColor = Color.White;            
@@ -476,6 +477,11 @@ namespace ReadInv
 
         private void CoreManager_Shutdown()
         {
+            if (inventoryExporter != null)
+            {
+                inventoryExporter.Stopped = true;
+                inventoryExporter.Stop();
+            }
             inventoryExporter = null;
             Core.CharacterFilter.Login -= CharacterFilter_Login;
             Core.CharacterFilter.LoginComplete -= CharacterFilter_LoginComplete;

@@ -36,6 +36,8 @@ internal sealed class PluginRun : IDisposable
 
     public CoreManager Core { get { return CoreManager.Current; } }
 
+    public PluginCore Plugin { get { return plugin; } }
+
     public string Chat { get { return chat.ToString(); } }
 
     public void Login()

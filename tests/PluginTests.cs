@@ -2,7 +2,11 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Xml;
+using Decal;
+using Decal.Adapter.Wrappers;
 using ReadInv;
 using Xunit;
 
@@ -18,6 +22,15 @@ public class PluginTests
     private static XmlElement Loot(XmlDocument doc, string name)
     {
         return doc.SelectNodes("/Loots/Loot").Cast<XmlElement>().Single(e => e.GetAttribute("name") == name);
+    }
+
+    // Logs in a copy of the sample character with one piece of its text replaced.
+    private static void LoginWith(PluginRun run, string text, string replacement)
+    {
+        string file = Path.Combine(Path.GetTempPath(), "changed-character.xml");
+        File.WriteAllText(file, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample-character.xml")).Replace(text, replacement));
+        CharacterFile.Load(file);
+        run.Login();
     }
 
     [Fact]
@@ -76,6 +89,53 @@ public class PluginTests
 
             Assert.Equal(2, run.Chat.Split(new[] { "Starting inventory export" }, StringSplitOptions.None).Length - 1);
             Assert.True(File.Exists(PluginRun.ExportFile));
+            var logoff = (Delegate)typeof(CharacterFilter).GetField("Logoff", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(run.Core.CharacterFilter);
+            Assert.Single(logoff.GetInvocationList());
+        }
+    }
+
+    [Fact]
+    public void LoginExportIdentifiesTheItemsOnTheSpecialNamesList()
+    {
+        using (var run = new PluginRun(login: false))
+        {
+            LoginWith(run, "</Character>", "<Item id=\"1342177320\" name=\"Battle Standard\" class=\"Misc\" container=\"1342177280\" idKnown=\"false\" /></Character>");
+            run.RunFrames();
+
+            Assert.True(run.Core.WorldFilter[1342177320].HasIdData);
+            Assert.True(File.Exists(PluginRun.ExportFile));
+        }
+    }
+
+    [Fact]
+    public void AnExportThatFailsSaysSoAndEndsWithoutSaving()
+    {
+        using (var run = new PluginRun(login: false))
+        {
+            LoginWith(run, "<Spell id=\"4395\" name=\"Epic Defender\" />", "");
+            run.RunFrames();
+
+            Assert.Contains("[ReadInv] Export failed: ", run.Chat);
+            Assert.Null(PluginCore.inventoryExporter);
+            Assert.Null(PluginCore.ViewR);
+            Assert.False(File.Exists(PluginRun.ExportFile));
+        }
+    }
+
+    [Fact]
+    public void ShutdownDuringAnExportStopsItAndClosesTheHud()
+    {
+        using (var run = new PluginRun())
+        {
+            run.Core.UnloadPlugin(run.Plugin);
+            for (int i = 0; i < 3; i++)
+            {
+                Thread.Sleep(150);
+                run.Core.RaiseRenderFrame();
+            }
+
+            Assert.Null(PluginCore.ViewR);
+            Assert.False(File.Exists(PluginRun.ExportFile));
         }
     }
 
@@ -196,6 +256,7 @@ public class PluginTests
             run.RunFrames();
             run.Type("/rillp pull item:42:Helmet:0:0");
             run.Type("/rillp pull foo");
+            run.Type("/rillp pull item:42");
 
             Assert.Contains("ERROR - Item not found in inventory", run.Chat);
             Assert.Contains("Invalid input", run.Chat);
