@@ -567,7 +567,7 @@ public sealed partial class ItemBrowserForm : Form
 
 
       report = this.name + " Can Be Added To:" + System.Environment.NewLine;
-      report += "//-----------------------";
+      report += "//-----------------------" + System.Environment.NewLine;
       foreach (var item in entries)
       {
         this.report += item + System.Environment.NewLine;

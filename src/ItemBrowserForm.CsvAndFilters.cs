@@ -508,7 +508,7 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 						{
 							list.Add(listViewItem);
 						}
-						if (!this.itemClasses.ContainsKey(listViewItem))
+						if (list.Contains(listViewItem))
 						{
 							string attribute = xmlElement.GetAttribute(StringLookup.cc(-1623442160));
 							if (attribute != string.Empty)
@@ -641,7 +641,7 @@ public sealed partial class ItemBrowserForm : System.Windows.Forms.Form
 						{
 							list.Add(listViewItem);
 						}
-						if (!this.itemClasses.ContainsKey(listViewItem))
+						if (list.Contains(listViewItem))
 						{
 							string attribute = xmlElement.GetAttribute(StringLookup.cc(-1623442160));
 							if (attribute != string.Empty)

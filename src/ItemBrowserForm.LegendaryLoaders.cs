@@ -82,7 +82,7 @@ public sealed partial class ItemBrowserForm : Form
 
                         if (!MatchesFilter(spell_class_name, el.GetAttribute(StringLookup.cc(-1623446336)), el.GetAttribute(StringLookup.cc(-1623446313))))
                             all_items.Add(new_item);
-                        if (!itemClasses.ContainsKey(new_item))
+                        if (all_items.Contains(new_item))
                         {
                             var spellClass = el.GetAttribute(StringLookup.cc(-1623442160));
                             if (spellClass != string.Empty)
@@ -171,7 +171,7 @@ public sealed partial class ItemBrowserForm : Form
 
                         if (!MatchesFilter(spell_class_name, el.GetAttribute(StringLookup.cc(-1623446336)), el.GetAttribute(StringLookup.cc(-1623446313))))
                             all_items.Add(new_item);
-                        if (!itemClasses.ContainsKey(new_item))
+                        if (all_items.Contains(new_item))
                         {
                             var spellClass = el.GetAttribute(StringLookup.cc(-1623442160));
                             if (spellClass != string.Empty)
@@ -294,7 +294,7 @@ public sealed partial class ItemBrowserForm : Form
 
                     if (!MatchesFilter(spell_class_name, el.GetAttribute(StringLookup.cc(-1623446336)), el.GetAttribute(StringLookup.cc(-1623446313))))
                         all_items.Add(new_item);
-                    if (!itemClasses.ContainsKey(new_item))
+                    if (all_items.Contains(new_item))
                     {
                         var spellClass = el.GetAttribute(StringLookup.cc(-1623442160));
                         if (spellClass != string.Empty)
@@ -380,7 +380,7 @@ public sealed partial class ItemBrowserForm : Form
 
                     if (!MatchesFilter(spell_class_name, el.GetAttribute(StringLookup.cc(-1623446336)), el.GetAttribute(StringLookup.cc(-1623446313))))
                         all_items.Add(new_item);
-                    if (!itemClasses.ContainsKey(new_item))
+                    if (all_items.Contains(new_item))
                     {
                         var spellClass = el.GetAttribute(StringLookup.cc(-1623442160));
                         if (spellClass != string.Empty)
@@ -467,7 +467,7 @@ public sealed partial class ItemBrowserForm : Form
 
                         if (!MatchesFilter(spell_class_name, el.GetAttribute(StringLookup.cc(-1623446336)), el.GetAttribute(StringLookup.cc(-1623446313))))
                             all_items.Add(new_item);
-                        if (!itemClasses.ContainsKey(new_item))
+                        if (all_items.Contains(new_item))
                         {
                             var spellClass = el.GetAttribute(StringLookup.cc(-1623442160));
                             if (spellClass != string.Empty)

@@ -116,7 +116,7 @@ public sealed partial class ItemBrowserForm : Form
                             list.Add(listViewItem);
                         }
 
-                        if (!this.itemClasses.ContainsKey(listViewItem))
+                        if (list.Contains(listViewItem))
                         {
                             string attribute = node.GetAttribute("objectClass");
                             if (attribute != string.Empty)
@@ -267,7 +267,7 @@ public sealed partial class ItemBrowserForm : Form
                             list.Add(listViewItem);
                         }
 
-                        if (!this.itemClasses.ContainsKey(listViewItem))
+                        if (list.Contains(listViewItem))
                         {
                             string attribute = node.GetAttribute("objectClass");
                             if (attribute != string.Empty)
@@ -388,7 +388,7 @@ public sealed partial class ItemBrowserForm : Form
                             list.Add(listViewItem);
                         }
 
-                        if (!this.itemClasses.ContainsKey(listViewItem))
+                        if (list.Contains(listViewItem))
                         {
                             string attribute = node.GetAttribute("objectClass");
                             if (attribute != string.Empty)
@@ -509,7 +509,7 @@ public sealed partial class ItemBrowserForm : Form
                             list.Add(listViewItem);
                         }
 
-                        if (!this.itemClasses.ContainsKey(listViewItem))
+                        if (list.Contains(listViewItem))
                         {
                             string attribute = node.GetAttribute("objectClass");
                             if (attribute != string.Empty)
@@ -630,7 +630,7 @@ public sealed partial class ItemBrowserForm : Form
                             list.Add(listViewItem);
                         }
 
-                        if (!this.itemClasses.ContainsKey(listViewItem))
+                        if (list.Contains(listViewItem))
                         {
                             string attribute = node.GetAttribute("objectClass");
                             if (attribute != string.Empty)

@@ -54,6 +54,7 @@ public class ItemBrowserTests
             browser.Click(menuItem);
 
             Assert.Equal(expected.Split('|'), browser.Labels);
+            Assert.Equal(browser.Labels.Length, browser.Get<System.Collections.IDictionary>("itemClasses").Count);
         }
     }
 
